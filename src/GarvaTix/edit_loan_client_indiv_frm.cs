@@ -435,7 +435,7 @@ namespace GarvaTix
             {
                 // Column 0 is the institution combo. Once it is edited, column 1 is filled with
                 // that institution's type.
-                bankers_grid.Rows[e.RowIndex].Cells[1].Value = loan_client_business_frm.getInstitutionType(bankers_grid.Rows[e.RowIndex].Cells[0].EditedFormattedValue.ToString(), dset);
+                bankers_grid.Rows[e.RowIndex].Cells[1].Value = edit_loan_client_indiv_frm.getInstitutionType(bankers_grid.Rows[e.RowIndex].Cells[0].EditedFormattedValue.ToString(), dset);
             }
         }
 
@@ -451,7 +451,7 @@ namespace GarvaTix
 
                 // Religion, date of birth and the spouse fields are not in these required lists.
                 // The spouse fields are checked below, and only for married clients.
-                if (!director_or_guarantor_frm.validateFieldsTextBoxes(tbxArr) || !director_or_guarantor_frm.validateFieldsComboBoxes(comboArr))
+                if (!validator.validateRequiredTextBoxes(tbxArr) || !validator.validateRequiredComboBoxes(comboArr))
                 {
                     dbase.msg("Provide values for all required fields to proceed.", "", 2);
                     return;

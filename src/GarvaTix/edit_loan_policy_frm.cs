@@ -200,7 +200,7 @@ namespace GarvaTix
             // already filed.
             attached_files_grid.Rows.Clear();
             filesList = new ArrayList();
-            String appFolder = loan_non_policy_frm.getApplicationFolder();
+            String appFolder = loan_policy_frm.getApplicationFolder();
             if (Directory.Exists(appFolder))
             {
                 IEnumerable<string> allFile = Directory.EnumerateFiles(appFolder);
@@ -354,7 +354,7 @@ namespace GarvaTix
                     String appFolder = "";
                     int paperNo = 0;
 
-                    appFolder = loan_non_policy_frm.getApplicationFolder();
+                    appFolder = loan_policy_frm.getApplicationFolder();
 
                     // The folder is created on the first save so the copies below have a
                     // destination.
@@ -410,7 +410,7 @@ namespace GarvaTix
 
                     // The report parameters read client_name_lbl and loan_amount here, before the
                     // fields are cleared below, so this must stay ahead of the reset.
-                    loan_payplan.loan_payplan_rep1.SetDataSource(loan_non_policy_frm.loanPplanTable);
+                    loan_payplan.loan_payplan_rep1.SetDataSource(loan_policy_frm.loanPplanTable);
                     report_frm.setSubReport(loan_payplan.loan_payplan_rep1, 0, dbm);
                     loan_payplan.loan_payplan_rep1.SetParameterValue("loan_id", loan_id.Text);
                     loan_payplan.loan_payplan_rep1.SetParameterValue("customer_id", customer_id.Text);

@@ -1,0 +1,193 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Data;
+using System.Data.SqlClient;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+using RightsImplementor;
+
+namespace GarvaTix
+{
+    public class dbase
+    {
+        public SqlConnection conn;
+        // set by the login
+        public static string usertype = "";
+        public static string user_fname = "";
+
+        public dbase()
+        {
+            conn = new SqlConnection(ConfigurationManager.ConnectionStrings["GarvaTix"].ConnectionString);
+            conn.Open();
+        }
+
+        // type: 0 error, 1 information, 2 warning
+        public static void msg(string message, string title = "", int type = 0)
+        {
+            MessageBoxIcon[] icons = { MessageBoxIcon.Error, MessageBoxIcon.Information, MessageBoxIcon.Warning };
+            MessageBox.Show(message, title, MessageBoxButtons.OK, icons[type]);
+        }
+
+        // the values of the query's first column
+        public ArrayList return_query_result(string sql)
+        {
+            ArrayList values = new ArrayList();
+            SqlCommand cmd = new SqlCommand(sql, conn);
+            using (SqlDataReader reader = cmd.ExecuteReader())
+                while (reader.Read())
+                    values.Add(reader[0]);
+            return values;
+        }
+
+        // fills the named table; a table already there gets its rows replaced, so bound controls keep working
+        public void moveData(string sql, string tableName, DataSet dataSet)
+        {
+            if (dataSet.Tables.Contains(tableName))
+                dataSet.Tables[tableName].Clear();
+            new SqlDataAdapter(sql, conn).Fill(dataSet, tableName);
+        }
+
+        public void show_table2(string[] headers, string query, DataGridView grid)
+        {
+            DataTable table = new DataTable();
+            new SqlDataAdapter(query, conn).Fill(table);
+            grid.DataSource = table;
+            for (int i = 0; i < headers.Length && i < grid.Columns.Count; i++)
+                grid.Columns[i].HeaderText = headers[i];
+        }
+
+        // the column behind a search field label of search_form
+        public static string get_field_name(string label)
+        {
+            switch (label)
+            {
+                case "Agent Code": return "agent_code";
+                case "Surname": return "surname";
+                case "Other Name(s)": return "onames";
+                case "Customer ID": return "customer_id";
+                case "Agent Name": return "agent_name";
+                case "Debit Date": return "debit_date";
+                case "Remark": return "remark";
+                case "Susu Date": return "trans_date";
+                case "Receipt No": return "receipt_no";
+                case "Withdrawal Date": return "withdrawal_date";
+                case "Client ID": return "client_id";
+                case "Business Name": return "business_name";
+                case "Loan ID": return "loan_id";
+                case "Issue Date": return "issue_date";
+                case "Payment Date": return "payment_date";
+                case "Credit Date": return "credit_date";
+                case "Plan Name": return "plan_name";
+                case "Delete Date": return "delete_date";
+                case "Full Name": return "fullname";
+                default: return label.ToLower().Replace(" ", "_");
+            }
+        }
+
+        // writes the grid, headers first, as tab-separated text that Excel opens
+        public static void export_datagridview_to_excel(DataGridView grid, string fileName)
+        {
+            StringBuilder text = new StringBuilder();
+            List<string> cells = new List<string>();
+            foreach (DataGridViewColumn column in grid.Columns)
+                cells.Add(column.HeaderText);
+            text.AppendLine(string.Join("\t", cells));
+            foreach (DataGridViewRow row in grid.Rows)
+            {
+                if (row.IsNewRow)
+                    continue;
+                cells.Clear();
+                foreach (DataGridViewCell cell in row.Cells)
+                    cells.Add(Convert.ToString(cell.Value));
+                text.AppendLine(string.Join("\t", cells));
+            }
+            File.WriteAllText(fileName, text.ToString());
+        }
+
+        // runs the commands in one transaction: all or nothing
+        public bool general_trans_commands(SqlCommand[] commands)
+        {
+            SqlTransaction trans = conn.BeginTransaction();
+            try
+            {
+                foreach (SqlCommand cmd in commands)
+                {
+                    cmd.Connection = conn;
+                    cmd.Transaction = trans;
+                    cmd.ExecuteNonQuery();
+                }
+                trans.Commit();
+                return true;
+            }
+            catch (Exception)
+            {
+                trans.Rollback();
+                return false;
+            }
+        }
+
+        //--loan repayment schedules
+        public void reducing_balance(ref List<SqlCommand> commands, string customer_id, string loan_id, double interest_rate, DateTimePicker issue_date, int tenure, double loan_amount, DateTimePicker repayment_start_date, string per, double amount_requested, string request_purpose, string repayment_source, double processing_charge, string repayment_option, string security_type, double security_value, string security_location, string loan_type, string guarantors, string procedure_name)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void fixed_interest(ref List<SqlCommand> commands, string customer_id, string loan_id, double interest_rate, DateTimePicker issue_date, int tenure, double loan_amount, DateTimePicker repayment_start_date, string per, double amount_requested, string request_purpose, string repayment_source, double processing_charge, string repayment_option, string security_type, double security_value, string security_location, string loan_type, string guarantors, string procedure_name)
+        {
+            throw new NotImplementedException();
+        }
+
+        //--system users, on the table and fields of LoginTableClass
+        private SqlCommand userCommand(string sql, string username, string password, string usertype)
+        {
+            SqlCommand cmd = new SqlCommand(sql.Replace("{table}", LoginTableClass.tableName)
+                .Replace("{username}", LoginTableClass.usernameField).Replace("{password}", LoginTableClass.passwordField)
+                .Replace("{usertype}", LoginTableClass.usertypeField).Replace("{fullname}", LoginTableClass.fullnameField)
+                .Replace("{state}", LoginTableClass.activeField), conn);
+            cmd.Parameters.AddWithValue("@username", username);
+            cmd.Parameters.AddWithValue("@password", new rightsImplementor(usertype, "sql", false).getHashedPassword(password));
+            cmd.Parameters.AddWithValue("@usertype", usertype);
+            return cmd;
+        }
+
+        public bool AddSystemUser(string fullname, string username, string password, string usertype)
+        {
+            SqlCommand cmd = userCommand("insert into {table}({fullname},{username},{password},{usertype},{state}) "
+                + "select @fullname,@username,@password,@usertype,'active' "
+                + "where not exists (select * from {table} where {username}=@username)", username, password, usertype);
+            cmd.Parameters.AddWithValue("@fullname", fullname);
+            return cmd.ExecuteNonQuery() > 0;
+        }
+
+        public bool isUser(string username, string password, string usertype)
+        {
+            return getUserFullName(username, password, usertype) != null;
+        }
+
+        public void setUserTypes(ComboBox combobox)
+        {
+            combobox.DataSource = return_query_result("select lg_type_name from login_types order by lg_type_name");
+        }
+
+        public bool changeUserLogin(string username, byte[] password, string oldusername, byte[] oldpassword)
+        {
+            SqlCommand cmd = userCommand("update {table} set {username}=@username,{password}=@password "
+                + "where {username}=@oldusername and {password}=@oldpassword", username, "", "");
+            cmd.Parameters["@password"].Value = password;
+            cmd.Parameters.AddWithValue("@oldusername", oldusername);
+            cmd.Parameters.AddWithValue("@oldpassword", oldpassword);
+            return cmd.ExecuteNonQuery() > 0;
+        }
+
+        // the full name of the active user of that type with that password, or null
+        public string getUserFullName(string username, string password, string usertype)
+        {
+            SqlCommand cmd = userCommand("select {fullname} from {table} where {username}=@username "
+                + "and {password}=@password and {usertype}=@usertype and {state}='active'", username, password, usertype);
+            return cmd.ExecuteScalar() as string;
+        }
+    }
+}
