@@ -373,3 +373,73 @@ create table deleted_partial_withdrawals (
     delete_date timestamp,
     deleted_by citext
 );
+
+-- search_form filters any field with "like '%text%'", date fields included; SQL Server converts
+-- the date to text for that, so do the same here
+create function date_like(date, text) returns boolean
+    language sql immutable as $$ select $1::text like $2 $$;
+create operator ~~ (leftarg = date, rightarg = text, function = date_like);
+create function timestamp_like(timestamp, text) returns boolean
+    language sql immutable as $$ select $1::text like $2 $$;
+create operator ~~ (leftarg = timestamp, rightarg = text, function = timestamp_like);
+
+-- set_interest_rate: records a plan's new rates; the row count tells the form it worked
+create or replace function setInterestRate(annual_rate double precision, daily_rate double precision, plan_name citext)
+returns int language sql as $$
+    with changed as (
+        update policies
+        set annual_rate = setInterestRate.annual_rate, daily_rate = setInterestRate.daily_rate
+        where policy_name = setInterestRate.plan_name
+        returning 1)
+    select count(*)::int from changed
+$$;
+
+-- rows the program cannot run without
+insert into login_types(lg_type_name) values ('Supervisor');
+
+insert into ga_users(ga_username, ga_password, ga_usertype, ga_fullname, ga_state)
+values ('admin', decode('f865b53623b121fd34ee5426c792e5c33af8c227', 'hex'),  -- SHA-1 of admin123
+        'Supervisor', 'System Supervisor', 'active');
+
+insert into all_rights(access_code, right_class, right_detail, menu_item_name) values
+    ('F01', 'form', 'Search Records', 'search_records_menu'),
+    ('F02', 'form', 'Set Interest Rate', 'set_interest_rate_menu'),
+    ('F03', 'form', 'New Policy Loan', 'new_policy_loan_menu'),
+    ('F04', 'form', 'Edit Policy Loan', 'edit_policy_loan_menu'),
+    ('F05', 'form', 'Edit Individual Loan Client', 'edit_individual_client_menu'),
+    ('F06', 'form', 'Search Signed Files', 'search_files_menu'),
+    ('F07', 'form', 'Assign User Rights', 'assign_rights_menu');
+
+insert into search_tables(table_id, user_friendly_tablename) values
+    ('S01', 'Agent Details'),
+    ('S02', 'Client Debits'),
+    ('S03', 'Client Details'),
+    ('S04', 'Daily Susu'),
+    ('S05', 'Deleted Agents'),
+    ('S06', 'Deleted Beneficiaries'),
+    ('S07', 'Deleted Clients'),
+    ('S08', 'Deleted Investment Plans'),
+    ('S09', 'Deleted Loan PayPlans'),
+    ('S10', 'Deleted Loans'),
+    ('S11', 'Deleted Partial Withdrawals'),
+    ('S12', 'Deleted Payments'),
+    ('S13', 'Investment Plan'),
+    ('S14', 'Loan Only Business Clients'),
+    ('S15', 'Loan Only Individual Clients'),
+    ('S16', 'Loan Repayment'),
+    ('S17', 'Loans'),
+    ('S18', 'Partial Withdrawals'),
+    ('S19', 'Special Credits');
+
+insert into login_rights(lg_type_name, access_code, code_type)
+select 'Supervisor', access_code, 'f' from all_rights where right_class = 'form'
+union all
+select 'Supervisor', table_id, 's' from search_tables;
+
+insert into loan_id_info(last_loan_id) values (0);
+
+insert into policies(policy_name, policy_state) values
+    ('Edwa Nkosuo', 'active'),
+    ('C - Plan', 'active'),
+    ('Welfare Plan', 'active'),
+    ('Fixed Deposit', 'active');

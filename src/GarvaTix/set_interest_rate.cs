@@ -23,7 +23,7 @@ namespace GarvaTix
             try {
 
                 double annual_rate = double.Parse(new_rate.Text);
-                double daily_rate = annual_rate / 35600.0;
+                double daily_rate = annual_rate / 36500.0;
 
                 SqlCommand cmd = new SqlCommand();
                 cmd.CommandType = CommandType.StoredProcedure;
