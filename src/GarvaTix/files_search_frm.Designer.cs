@@ -44,10 +44,9 @@ namespace GarvaTix
             this.Cursor = Cursors.WaitCursor;
             try {
                 FilesManip fm = new FilesManip();
-                string strFullPath = fm.getAppFolder();
+                // the grid holds full paths
                 string fileName = files_grid.SelectedCells[0].EditedFormattedValue.ToString();
-                strFullPath += fileName;
-                fm.displayFile(strFullPath);
+                fm.displayFile(fileName);
             }
             catch (Exception)
             {
