@@ -83,7 +83,7 @@ namespace GarvaTix
                 case "Plan Name": return "plan_name";
                 case "Delete Date": return "delete_date";
                 case "Full Name": return "fullname";
-                default: return label.ToLower().Replace(" ", "_");
+                default: return label;
             }
         }
 
@@ -132,12 +132,94 @@ namespace GarvaTix
         //--loan repayment schedules
         public void reducing_balance(ref List<SqlCommand> commands, string customer_id, string loan_id, double interest_rate, DateTimePicker issue_date, int tenure, double loan_amount, DateTimePicker repayment_start_date, string per, double amount_requested, string request_purpose, string repayment_source, double processing_charge, string repayment_option, string security_type, double security_value, string security_location, string loan_type, string guarantors, string procedure_name)
         {
-            throw new NotImplementedException();
+            loan_schedule("Reducing Balance", ref commands, customer_id, loan_id, interest_rate, issue_date, tenure, loan_amount, repayment_start_date, per, amount_requested, request_purpose, repayment_source, processing_charge, repayment_option, security_type, security_value, security_location, loan_type, guarantors, procedure_name);
         }
 
         public void fixed_interest(ref List<SqlCommand> commands, string customer_id, string loan_id, double interest_rate, DateTimePicker issue_date, int tenure, double loan_amount, DateTimePicker repayment_start_date, string per, double amount_requested, string request_purpose, string repayment_source, double processing_charge, string repayment_option, string security_type, double security_value, string security_location, string loan_type, string guarantors, string procedure_name)
         {
-            throw new NotImplementedException();
+            loan_schedule("Fixed Interest", ref commands, customer_id, loan_id, interest_rate, issue_date, tenure, loan_amount, repayment_start_date, per, amount_requested, request_purpose, repayment_source, processing_charge, repayment_option, security_type, security_value, security_location, loan_type, guarantors, procedure_name);
+        }
+
+        // Builds the schedule of a loan of tenure months into loan_policy_frm.loanPplanTable, then adds to
+        // commands the call of procedure_name and one loan_payplan row per installment. Installments fall
+        // every week, two weeks, month or quarter from the repayment start date, so 12 months give 52, 26,
+        // 12 or 4 of them. Money is rounded to cents, half away from zero; the last installment takes what
+        // rounding left over, so the installments add up to the loan amount plus the total interest.
+        private void loan_schedule(string interest_method, ref List<SqlCommand> commands, string customer_id, string loan_id, double interest_rate, DateTimePicker issue_date, int tenure, double loan_amount, DateTimePicker repayment_start_date, string per, double amount_requested, string request_purpose, string repayment_source, double processing_charge, string repayment_option, string security_type, double security_value, string security_location, string loan_type, string guarantors, string procedure_name)
+        {
+            int perYear = repayment_option == "Weekly" ? 52 : repayment_option == "Bi-Weekly" ? 26 : repayment_option == "Quarterly" ? 4 : 12;
+            int count = Math.Max(1, (int)Math.Round(tenure * perYear / 12.0, MidpointRounding.AwayFromZero));
+            double annualRate = interest_rate / 100 * (per == "Month" ? 12 : 1);
+            decimal rate = (decimal)(annualRate / perYear), principal = money(loan_amount), totalInterest = 0;
+            decimal[] interest = new decimal[count], repayment = new decimal[count];
+            if (interest_method == "Reducing Balance")
+            {
+                // equal installments (annuity); each one's interest is on the balance still owed
+                decimal installment = rate == 0 ? money(loan_amount / count)
+                    : money(loan_amount * (double)rate / (1 - Math.Pow(1 + (double)rate, -count)));
+                decimal balance = principal;
+                for (int i = 0; i < count; i++)
+                {
+                    interest[i] = money(balance * rate);
+                    repayment[i] = i < count - 1 ? installment : balance + interest[i];
+                    balance -= repayment[i] - interest[i];
+                    totalInterest += interest[i];
+                }
+            }
+            else
+            {
+                // flat interest on the principal for the whole tenure, spread evenly
+                totalInterest = money(loan_amount * annualRate * tenure / 12);
+                for (int i = 0; i < count; i++)
+                {
+                    interest[i] = i < count - 1 ? money(totalInterest / count) : totalInterest - money(totalInterest / count) * (count - 1);
+                    repayment[i] = i < count - 1 ? money((principal + totalInterest) / count) : principal + totalInterest - money((principal + totalInterest) / count) * (count - 1);
+                }
+            }
+
+            SqlCommand cmd = new SqlCommand(procedure_name);
+            cmd.CommandType = CommandType.StoredProcedure;
+            object[] values = { "customer_id", customer_id, "loan_id", loan_id, "interest_rate", interest_rate, "issue_date", issue_date.Value.Date,
+                "tenure", tenure, "loan_amount", loan_amount, "repayment_start_date", repayment_start_date.Value.Date, "per", per,
+                "amount_requested", amount_requested, "request_purpose", request_purpose, "repayment_source", repayment_source,
+                "processing_charge", processing_charge, "repayment_option", repayment_option, "security_type", security_type,
+                "security_value", security_value, "security_location", security_location, "loan_type", loan_type, "guarantors", guarantors,
+                "interest_method", interest_method, "total_interest", (double)totalInterest, "balance", (double)(principal + totalInterest) };
+            for (int i = 0; i < values.Length; i += 2)
+                cmd.Parameters.AddWithValue("@p_" + values[i], values[i + 1]);
+            commands.Add(cmd);
+
+            DataTable table = new DataTable();
+            table.Columns.Add("loan_id");
+            table.Columns.Add("customer_id");
+            table.Columns.Add("month_date", typeof(DateTime));
+            table.Columns.Add("month_interest", typeof(double));
+            table.Columns.Add("month_repayment", typeof(double));
+            DateTime start = repayment_start_date.Value.Date;
+            for (int i = 0; i < count; i++)
+            {
+                DateTime date = perYear == 52 ? start.AddDays(7 * i) : perYear == 26 ? start.AddDays(14 * i) : start.AddMonths(12 / perYear * i);
+                table.Rows.Add(loan_id, customer_id, date, (double)interest[i], (double)repayment[i]);
+                cmd = new SqlCommand("insert into loan_payplan(loan_id,customer_id,month_date,month_interest,month_repayment) "
+                    + "values(@loan_id,@customer_id,@month_date,@month_interest,@month_repayment)");
+                cmd.Parameters.AddWithValue("@loan_id", loan_id);
+                cmd.Parameters.AddWithValue("@customer_id", customer_id);
+                cmd.Parameters.AddWithValue("@month_date", date);
+                cmd.Parameters.AddWithValue("@month_interest", (double)interest[i]);
+                cmd.Parameters.AddWithValue("@month_repayment", (double)repayment[i]);
+                commands.Add(cmd);
+            }
+            loan_policy_frm.loanPplanTable = table;
+        }
+
+        private static decimal money(double amount)
+        {
+            return money((decimal)amount);
+        }
+
+        private static decimal money(decimal amount)
+        {
+            return Math.Round(amount, 2, MidpointRounding.AwayFromZero);
         }
 
         //--system users, on the table and fields of LoginTableClass

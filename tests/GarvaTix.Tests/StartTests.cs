@@ -62,6 +62,8 @@ namespace GarvaTix.Tests
         [Fact]
         public void LoginTypeWithoutAFormRightSeesItsItemDisabled()
         {
+            Support.Sql("delete from login_types where lg_type_name='Start Clerk'");
+            Support.Sql("delete from login_rights where lg_type_name='Start Clerk'");
             Support.Sql("insert into login_types(lg_type_name) values('Start Clerk')");
             Support.Sql("insert into login_rights(lg_type_name,access_code,code_type,uploaded) "
                 + "select 'Start Clerk',access_code,'f',false from all_rights where menu_item_name='search_records_menu'");
