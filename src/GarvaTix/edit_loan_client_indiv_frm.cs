@@ -151,7 +151,7 @@ namespace GarvaTix
             int rowCounter = 0;
             spouse_employers_grid.Rows.Clear();
             string[] valArr;
-            foreach (string str in loan_client_indiv_frm.employersList)
+            foreach (string str in loan_client_indiv_frm.spouseEmployersList)
             {
                 spouse_employers_grid.Rows.Add();
                 valArr = str.Split('#');
@@ -267,6 +267,8 @@ namespace GarvaTix
                         surname_tbx.Text = row["surname"].ToString();
                         onames_tbx.Text = row["onames"].ToString();
                         pob_tbx.Text = row["pob"].ToString();
+                        if (row["dob"] != DBNull.Value)
+                            dob_dt.Value = (DateTime)row["dob"];
                         sex_comb.Text = row["sex"].ToString();
                         marital_comb.Text = row["marital"].ToString();
                         telephone_tbx.Text = row["telephones"].ToString();
