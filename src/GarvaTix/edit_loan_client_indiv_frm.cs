@@ -220,10 +220,11 @@ namespace GarvaTix
 
                 // Bound last because binding selects the first client and raises
                 // SelectedIndexChanged. displayClient then reads the bankers, liabilities,
-                // employers and income tables, so they must already be loaded.
-                search_client_id_comb.DataSource = dset.Tables["IndividualClients"].DefaultView;
+                // employers and income tables, so they must already be loaded, and the combo's
+                // text must already be the client id (DisplayMember set first).
                 search_client_id_comb.DisplayMember = "client_id";
                 search_client_id_comb.ValueMember = "client_id";
+                search_client_id_comb.DataSource = dset.Tables["IndividualClients"].DefaultView;
             }
             catch (Exception)
             {
@@ -609,11 +610,9 @@ namespace GarvaTix
                     loan_client_indiv_frm.otherIncomeSourcesList = new ArrayList();
 
                     // Tables are reloaded after a save so the next client picked shows the saved
-                    // data.
-                    string cmdstr = "select * from loan_only_clients where client_state='active'";
-                    dbs.moveData(cmdstr, "IndividualClients", dset);
-
-                    cmdstr = "select * from client_bankers";
+                    // data. IndividualClients goes last: reloading it shows the first client, which
+                    // reads the other tables.
+                    string cmdstr = "select * from client_bankers";
                     dbs.moveData(cmdstr, "ClientBankers", dset);
 
                     cmdstr = "select * from client_existing_liabilities";
@@ -633,6 +632,9 @@ namespace GarvaTix
 
                     cmdstr = "select * from client_other_income_sources";
                     dbs.moveData(cmdstr, "OtherIncomeSources", dset);
+
+                    cmdstr = "select * from loan_only_clients where client_state='active'";
+                    dbs.moveData(cmdstr, "IndividualClients", dset);
                 }
                 else
                 {
