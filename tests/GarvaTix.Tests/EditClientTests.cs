@@ -37,6 +37,11 @@ namespace GarvaTix.Tests
             return frm;
         }
 
+        static string Shown(edit_loan_client_indiv_frm frm)
+        {
+            return Support.Field<ComboBox>(frm, "search_client_id_comb").Text;
+        }
+
         static string[] Column(edit_loan_client_indiv_frm frm, string grid, int column)
         {
             return Support.Field<DataGridView>(frm, grid).Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
@@ -67,7 +72,11 @@ namespace GarvaTix.Tests
         {
             Support.Login();
             AddClient("J6-EDIT-1");
-            edit_loan_client_indiv_frm frm = Pick(new edit_loan_client_indiv_frm(), "J6-EDIT-1");
+            edit_loan_client_indiv_frm frm = new edit_loan_client_indiv_frm();
+            frm.Show();
+            Assert.Equal(Convert.ToString(Support.Scalar("select surname from loan_only_clients where client_id=@p0", Shown(frm))),
+                Support.Field<TextBox>(frm, "surname_tbx").Text);
+            Pick(frm, "J6-EDIT-1");
             Assert.Equal("Mensah", Support.Field<TextBox>(frm, "surname_tbx").Text);
             Assert.Equal(new DateTime(1980, 3, 5), Support.Field<DateTimePicker>(frm, "dob_dt").Value.Date);
             Assert.Equal(new[] { "J6 Savings Bank" }, Column(frm, "bankers_grid", 0));
@@ -89,6 +98,9 @@ namespace GarvaTix.Tests
             Set(frm, "years_at_resident_tbx", "7");
 
             Assert.Equal(new[] { "Client successfully added to database." }, Support.Messages(() => Support.Click(frm, "button4")));
+            // the form shows its first client again, with that client's saved employers
+            Assert.Equal(Support.Table("select employer_name from employers where client_id=@p0 and account_type='client'", Shown(frm))
+                .Rows.Cast<DataRow>().Select(r => r[0].ToString()), Column(frm, "employers_grid", 0));
             DataRow client = Support.Table("select * from loan_only_clients where client_id='J6-EDIT-1'").Rows[0];
             Assert.Equal(7.0, client["years_at_residence"]);
             Assert.Equal(new DateTime(1980, 3, 5), client["dob"]);
