@@ -369,7 +369,7 @@ namespace GarvaTix
                     {
                         if (file.Trim() != "")
                         {
-                            co = file.Split('\\');
+                            co = file.Split('\\', '/');
 
                             // The copy is named loan id, running paper number and original file
                             // name. For example, loan L001 and "C:\docs\deed.pdf" give
@@ -478,6 +478,7 @@ namespace GarvaTix
             {
                 String[] split;
                 int i = 0;
+                guarantors_grid.Rows.Clear();
                 foreach (String lr in loan_client_business_frm.directorsList)
                 {
                     split = lr.Split('#');
@@ -555,6 +556,10 @@ namespace GarvaTix
         {
             // After a user deletes a row, filesList is rebuilt from the rows that remain. Blank
             // rows, such as the new-entry row, are skipped.
+            // Mono also raises this for the blank new-entry row when Rows.Clear() cancels its
+            // edit; that is no deletion.
+            if (e.Row.IsNewRow)
+                return;
             filesList = new ArrayList();
             foreach (DataGridViewRow row in attached_files_grid.Rows)
             {

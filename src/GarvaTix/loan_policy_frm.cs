@@ -240,7 +240,7 @@ namespace GarvaTix
                     {
                         if (file.Trim() != "")
                         {
-                            pathParts = file.Split('\\');
+                            pathParts = file.Split('\\', '/');
                             // The loan id and a running number prefix each name, so two documents
                             // with the same file name from different folders get distinct targets.
                             // For example, the second file "C:\docs\form.pdf" of loan L00042
@@ -298,7 +298,7 @@ namespace GarvaTix
         public static string getApplicationFolder()
         {
             string path = Application.ExecutablePath;
-            string[] parts = path.Split('\\');
+            string[] parts = path.Split('\\', '/');
             path = "";
             for (int i = 0; i < parts.Length - 1; i++)
                 path = path + parts[i] + "\\";
@@ -409,6 +409,10 @@ namespace GarvaTix
         {
             // Rebuilds filesList from the remaining grid rows. The blank new-entry row is skipped
             // by the empty check.
+            // Mono also raises this for the blank new-entry row when Rows.Clear() cancels its
+            // edit; that is no deletion.
+            if (e.Row.IsNewRow)
+                return;
             filesList = new ArrayList();
             foreach (DataGridViewRow row in attached_files_grid.Rows)
             {
