@@ -225,21 +225,29 @@ namespace GarvaTix
         //--system users, on the table and fields of LoginTableClass
         private SqlCommand userCommand(string sql, string username, string password, string usertype)
         {
-            SqlCommand cmd = new SqlCommand(sql.Replace("{table}", LoginTableClass.tableName)
-                .Replace("{username}", LoginTableClass.usernameField).Replace("{password}", LoginTableClass.passwordField)
-                .Replace("{usertype}", LoginTableClass.usertypeField).Replace("{fullname}", LoginTableClass.fullnameField)
-                .Replace("{state}", LoginTableClass.activeField), conn);
+            SqlCommand cmd = new SqlCommand(userSql(sql), conn);
             cmd.Parameters.AddWithValue("@username", username);
             cmd.Parameters.AddWithValue("@password", new rightsImplementor(usertype, "sql", false).getHashedPassword(password));
             cmd.Parameters.AddWithValue("@usertype", usertype);
             return cmd;
         }
 
+        private static string userSql(string sql)
+        {
+            return sql.Replace("{table}", LoginTableClass.tableName)
+                .Replace("{username}", LoginTableClass.usernameField).Replace("{password}", LoginTableClass.passwordField)
+                .Replace("{usertype}", LoginTableClass.usertypeField).Replace("{fullname}", LoginTableClass.fullnameField)
+                .Replace("{state}", LoginTableClass.activeField);
+        }
+
         public bool AddSystemUser(string fullname, string username, string password, string usertype)
         {
-            SqlCommand cmd = userCommand("insert into {table}({fullname},{username},{password},{usertype},{state}) "
-                + "select @fullname,@username,@password,@usertype,'active' "
-                + "where not exists (select * from {table} where {username}=@username)", username, password, usertype);
+            SqlCommand cmd = new SqlCommand(userSql("select count(*) from {table} where {username}=@username"), conn);
+            cmd.Parameters.AddWithValue("@username", username);
+            if ((int)cmd.ExecuteScalar() > 0)
+                return false;
+            cmd = userCommand("insert into {table}({fullname},{username},{password},{usertype},{state}) "
+                + "values(@fullname,@username,@password,@usertype,'active')", username, password, usertype);
             cmd.Parameters.AddWithValue("@fullname", fullname);
             return cmd.ExecuteNonQuery() > 0;
         }
@@ -256,9 +264,10 @@ namespace GarvaTix
 
         public bool changeUserLogin(string username, byte[] password, string oldusername, byte[] oldpassword)
         {
-            SqlCommand cmd = userCommand("update {table} set {username}=@username,{password}=@password "
-                + "where {username}=@oldusername and {password}=@oldpassword", username, "", "");
-            cmd.Parameters["@password"].Value = password;
+            SqlCommand cmd = new SqlCommand(userSql("update {table} set {username}=@username,{password}=@password "
+                + "where {username}=@oldusername and {password}=@oldpassword"), conn);
+            cmd.Parameters.AddWithValue("@username", username);
+            cmd.Parameters.AddWithValue("@password", password);
             cmd.Parameters.AddWithValue("@oldusername", oldusername);
             cmd.Parameters.AddWithValue("@oldpassword", oldpassword);
             return cmd.ExecuteNonQuery() > 0;

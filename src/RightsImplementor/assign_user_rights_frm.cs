@@ -99,10 +99,10 @@ namespace RightsImplementor
         private void apply_rights(string selected_login_type)
         {
             //reset all rights to 0
-            foreach (DataGridViewRow avr in form_right_grid.Rows) avr.Cells[1].Value = 0;
-            foreach (DataGridViewRow avr in search_rights_grid.Rows) avr.Cells[1].Value = 0;
-            foreach (DataGridViewRow avr in report_rights_grid.Rows) avr.Cells[1].Value = 0;
-            foreach (DataGridViewRow avr in accounts_right_grid.Rows) avr.Cells[1].Value = 0;
+            foreach (DataGridViewRow avr in form_right_grid.Rows) avr.Cells[1].Value = false;
+            foreach (DataGridViewRow avr in search_rights_grid.Rows) avr.Cells[1].Value = false;
+            foreach (DataGridViewRow avr in report_rights_grid.Rows) avr.Cells[1].Value = false;
+            foreach (DataGridViewRow avr in accounts_right_grid.Rows) avr.Cells[1].Value = false;
 
             string access_code = "", code_type = "", right_detail = "";
 
@@ -121,7 +121,7 @@ namespace RightsImplementor
                             // Only the first row with a matching label is ticked.
                             if (avr.Cells[0].EditedFormattedValue.ToString() == right_detail)
                             {
-                                avr.Cells[1].Value = 1;
+                                avr.Cells[1].Value = true;
                                 break;
                             }
                         }
@@ -134,7 +134,7 @@ namespace RightsImplementor
                         {
                             if (avr.Cells[0].EditedFormattedValue.ToString() == right_detail)
                             {
-                                avr.Cells[1].Value = 1;
+                                avr.Cells[1].Value = true;
                                 break;
                             }
                         }
@@ -147,7 +147,7 @@ namespace RightsImplementor
                         {
                             if (avr.Cells[0].EditedFormattedValue.ToString() == right_detail)
                             {
-                                avr.Cells[1].Value = 1;
+                                avr.Cells[1].Value = true;
                                 break;
                             }
                         }
@@ -162,7 +162,7 @@ namespace RightsImplementor
                         {
                             if (avr.Cells[0].EditedFormattedValue.ToString() == right_detail)
                             {
-                                avr.Cells[1].Value = 1;
+                                avr.Cells[1].Value = true;
                                 break;
                             }
                         }

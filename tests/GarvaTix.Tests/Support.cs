@@ -74,10 +74,15 @@ namespace GarvaTix.Tests
                     else if (form.Modal)
                     {
                         seen.Add(form);
-                        if (onDialog != null)
-                            onDialog(form);
-                        else
-                            form.Close();
+                        // after this tick, so that the timer goes on while onDialog shows message boxes
+                        Form dialog = form;
+                        dialog.BeginInvoke(new Action(() =>
+                        {
+                            if (onDialog != null)
+                                onDialog(dialog);
+                            else
+                                dialog.Close();
+                        }));
                     }
                 }
             };
