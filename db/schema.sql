@@ -374,15 +374,6 @@ create table deleted_partial_withdrawals (
     deleted_by citext
 );
 
--- search_form filters any field with "like '%text%'", date fields included; SQL Server converts
--- the date to text for that, so do the same here
-create function date_like(date, text) returns boolean
-    language sql immutable as $$ select $1::text like $2 $$;
-create operator ~~ (leftarg = date, rightarg = text, function = date_like);
-create function timestamp_like(timestamp, text) returns boolean
-    language sql immutable as $$ select $1::text like $2 $$;
-create operator ~~ (leftarg = timestamp, rightarg = text, function = timestamp_like);
-
 -- set_interest_rate: records a plan's new rates; the row count tells the form it worked
 create or replace function setInterestRate(annual_rate double precision, daily_rate double precision, plan_name citext)
 returns int language sql as $$

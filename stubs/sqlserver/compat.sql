@@ -1,5 +1,6 @@
 -- SQL Server compatibility, loaded after the schema by scripts/db.sh for the SQL Server stand-in.
--- SQL Server lets LIKE (and NOT LIKE) match dates and numbers against their text form: `issue_date like '%2024%'`.
+-- SQL Server lets LIKE (and NOT LIKE) match dates and numbers against their text form: `issue_date like '%2024%'`
+-- (search_form filters every field, dates included, that way).
 do $$
 declare t text;
 begin
