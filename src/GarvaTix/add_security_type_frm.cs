@@ -81,7 +81,6 @@ namespace GarvaTix
             // 
             // button1
             // 
-            this.button1.ForeColor = System.Drawing.Color.DodgerBlue;
             this.button1.Location = new System.Drawing.Point(124, 50);
             this.button1.Name = "button1";
             this.button1.Size = new System.Drawing.Size(100, 27);
@@ -92,7 +91,6 @@ namespace GarvaTix
             // 
             // button2
             // 
-            this.button2.ForeColor = System.Drawing.Color.DodgerBlue;
             this.button2.Location = new System.Drawing.Point(230, 50);
             this.button2.Name = "button2";
             this.button2.Size = new System.Drawing.Size(100, 27);

@@ -30,7 +30,7 @@ namespace GarvaTix
                 + "#" + marital_status_comb.Text + "#" + pob_tbx.Text + "#" + nationality_tbx.Text
                 + "#" + dob_dtp.Value.ToString("yyyy/MM/dd")
                 + "#" + telephone_tbx.Text + "#" + email_tbx.Text + "#" + resident_addr_tbx.Text
-                + "#" + resident_status_comb.Text + "#" + years_at_residence_nud.Value.ToString() + "#" + business_addr_tbx.Text
+                + "#" + resident_status_comb.Text + "#" + years_at_residence_nud.Text + "#" + business_addr_tbx.Text
                 + "#" + personal_id_type_comb.Text + "#" + personal_id_no_tbx.Text + "#" + religion_tbx.Text
                 + "#" + place_of_worship_tbx.Text);
             Close();
@@ -413,7 +413,6 @@ namespace GarvaTix
             // 
             // button1
             // 
-            this.button1.ForeColor = System.Drawing.Color.DodgerBlue;
             this.button1.Location = new System.Drawing.Point(532, 313);
             this.button1.Name = "button1";
             this.button1.Size = new System.Drawing.Size(100, 27);
@@ -424,7 +423,6 @@ namespace GarvaTix
             // 
             // button2
             // 
-            this.button2.ForeColor = System.Drawing.Color.DodgerBlue;
             this.button2.Location = new System.Drawing.Point(652, 313);
             this.button2.Name = "button2";
             this.button2.Size = new System.Drawing.Size(100, 27);
