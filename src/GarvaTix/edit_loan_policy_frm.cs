@@ -136,9 +136,9 @@ namespace GarvaTix
                 per_comb.SelectedIndex = 0;
                 interest_method_comb.SelectedIndex = 0;
 
-                search_loan_id_comb.DataSource = dset.Tables["Loans"].DefaultView;
                 search_loan_id_comb.DisplayMember = "loan_id";
                 search_loan_id_comb.ValueMember = "loan_id";
+                search_loan_id_comb.DataSource = dset.Tables["Loans"].DefaultView;
 
                 customer_id.DataSource = dset.Tables["Customers"].DefaultView;
                 customer_id.DisplayMember = "customer_id";
