@@ -49,11 +49,10 @@ namespace GarvaTix.Tests
                 foreach (string[] field in new[] { new[] { "surname_tbx", surname }, new[] { "onames_tbx", onames },
                     new[] { "sex_comb", "Female" }, new[] { "marital_status_comb", "Married" }, new[] { "pob_tbx", "Ho" },
                     new[] { "nationality_tbx", "Ghanaian" }, new[] { "telephone_tbx", "0244000401" },
-                    new[] { "resident_addr_tbx", "4 Loan Lane" },
+                    new[] { "resident_addr_tbx", "4 Loan Lane" }, new[] { "years_at_residence_nud", "5" },
                     new[] { "personal_id_type_comb", "Passport" }, new[] { "personal_id_no_tbx", "G401" } })
                     if (field[1] != null)
                         Set(dlg, field[0], field[1]);
-                Support.Field<NumericUpDown>(dlg, "years_at_residence_nud").Value = 5;
                 Support.Field<DateTimePicker>(dlg, "dob_dtp").Value = new DateTime(1975, 6, 30);
                 Ok(dlg);
             });
