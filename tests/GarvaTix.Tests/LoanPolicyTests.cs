@@ -100,6 +100,7 @@ namespace GarvaTix.Tests
         {
             frm.Show();
             string loanId = Support.Field<TextBox>(frm, "loan_id").Text;
+            RemoveSignedFiles(loanId);
             Fill(frm, customerId, method, "12", "Monthly");
             Assert.Empty(AddGuarantor(frm, "Boateng", "Efua"));
             Assert.Empty(AddGuarantor(frm, "Asante", "Yaw"));
@@ -120,6 +121,13 @@ namespace GarvaTix.Tests
         static string SignedFile(string name)
         {
             return Directory.GetFiles(loan_policy_frm.getApplicationFolder()).Select(f => f.Split('\\', '/').Last()).FirstOrDefault(f => f == name);
+        }
+
+        // the copies land beside the test host's executable: remove them once checked
+        static void RemoveSignedFiles(string loanId)
+        {
+            foreach (string file in Directory.GetFiles(loan_policy_frm.getApplicationFolder(), loanId + "_*"))
+                File.Delete(file);
         }
 
         [Fact]
@@ -152,7 +160,7 @@ namespace GarvaTix.Tests
                 Assert.Equal(new DateTime(2024, 2, 29), plan.Rows[1]["month_date"]);
                 Assert.Equal(1000 + totalInterest, plan.Rows.Cast<DataRow>().Sum(r => (double)r["month_repayment"]), 6);
                 Assert.Equal("Boateng Efua 1975-06-30 5 G401|Asante Yaw 1975-06-30 5 G401", Support.Scalar("select string_agg(surname||' '||onames"
-                    + "||' '||dob||' '||years_at_residence||' '||personal_id_no, '|') from client_directors_guarantors where loan_id=@p0", loanId));
+                    + "||' '||dob||' '||years_at_residence||' '||personal_id_no, '|' order by surname desc) from client_directors_guarantors where loan_id=@p0", loanId));
                 Assert.NotNull(SignedFile(loanId + "_1_deed.txt"));
                 Assert.NotNull(SignedFile(loanId + "_2_form.txt"));
                 Assert.Equal("L" + (int.Parse(loanId.Substring(1)) + 1).ToString("00000"), Support.Field<TextBox>(frm, "loan_id").Text);
@@ -164,6 +172,7 @@ namespace GarvaTix.Tests
                 Assert.Equal("Owusu Kwame", report.loan_payplan_rep1.ParameterValues["customer_name"]);
                 Assert.Equal(method, report.loan_payplan_rep1.Subreports[0].DataSource.Rows[0]["interest_method"]);
                 Assert.Empty(Column(frm, "guarantors_grid"));
+                RemoveSignedFiles(loanId);
             }
             frm.Close();
         }
@@ -209,6 +218,7 @@ namespace GarvaTix.Tests
             Assert.Equal(1, Convert.ToInt32(Support.Scalar("select count(*) from customer_debits where customer_id='J5-CUST-1'")));
             Assert.NotNull(SignedFile(loanId + "_1_extra.txt"));
             Assert.Equal(60.0, Report().loan_payplan_rep1.Subreports[0].DataSource.Rows[0]["total_interest"]);
+            RemoveSignedFiles(loanId);
             frm.Close();
         }
 
