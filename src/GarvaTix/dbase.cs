@@ -18,10 +18,18 @@ namespace GarvaTix
         public static string usertype = "";
         public static string user_fname = "";
 
+        // The forms make a dbase for each task and never close it, so all of them share one open
+        // connection; one each would use up the connection pool after a hundred tasks.
+        private static SqlConnection shared;
+
         public dbase()
         {
-            conn = new SqlConnection(ConfigurationManager.ConnectionStrings["GarvaTix"].ConnectionString);
-            conn.Open();
+            if (shared == null || shared.State != ConnectionState.Open)
+            {
+                shared = new SqlConnection(ConfigurationManager.ConnectionStrings["GarvaTix"].ConnectionString);
+                shared.Open();
+            }
+            conn = shared;
         }
 
         // type: 0 error, 1 information, 2 warning

@@ -46,5 +46,12 @@ namespace GarvaTix.Tests
             Assert.True(db.general_trans_commands(new[] { insert }));
             Assert.Equal(new List<object> { "Tx Gold" }, db.return_query_result("select type_name from security_types where type_name='tx gold'").Cast<object>().ToList());
         }
+
+        [Fact]
+        public void ConnectionsLeftOpenByTheFormsDoNotRunOutAfterAHundredTasks()
+        {
+            for (int i = 0; i < 150; i++)
+                Assert.Single(new dbase().return_query_result("select 1"));
+        }
     }
 }

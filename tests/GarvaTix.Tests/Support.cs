@@ -32,14 +32,12 @@ namespace GarvaTix.Tests
         public static int Sql(string sql, params object[] values)
         {
             using (SqlCommand cmd = Command(sql, values))
-            using (cmd.Connection)
                 return cmd.ExecuteNonQuery();
         }
 
         public static object Scalar(string sql, params object[] values)
         {
             using (SqlCommand cmd = Command(sql, values))
-            using (cmd.Connection)
                 return cmd.ExecuteScalar();
         }
 
@@ -47,7 +45,6 @@ namespace GarvaTix.Tests
         {
             DataTable table = new DataTable();
             using (SqlCommand cmd = Command(sql, values))
-            using (cmd.Connection)
                 new SqlDataAdapter(cmd).Fill(table);
             return table;
         }
