@@ -53,18 +53,18 @@ namespace GarvaTix.Tests
             Support.Field<Control>(frm, control).Text = text;
         }
 
-        // clicks the form's button; the dialog it opens is filled with the values and OK clicked (after the
-        // message box watch returns, so that it sees a refusal's message box), then closed if still open
+        // clicks the form's button; the dialog it opens is filled with the values and OK clicked, then closed
+        // if still open
         static List<string> AddThroughDialog(Form frm, string button, params string[] controlsAndValues)
         {
-            return Support.Messages(() => Support.Click(frm, button), dlg => dlg.BeginInvoke(new Action(() =>
+            return Support.Messages(() => Support.Click(frm, button), dlg =>
             {
                 for (int i = 0; i < controlsAndValues.Length; i += 2)
                     Set(dlg, controlsAndValues[i], controlsAndValues[i + 1]);
                 Support.Click(dlg, "button1");
                 if (dlg.Visible)
                     dlg.Close();
-            })));
+            });
         }
 
         [Fact]

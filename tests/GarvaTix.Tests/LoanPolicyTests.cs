@@ -58,15 +58,12 @@ namespace GarvaTix.Tests
             });
         }
 
-        // clicks the dialog's OK from the message loop, where a refusal's message box gets closed, then closes it
+        // clicks the dialog's OK, then closes it if a refusal kept it open
         static void Ok(Form dlg)
         {
-            dlg.BeginInvoke(new Action(() =>
-            {
-                Support.Click(dlg, "button1");
-                if (dlg.Visible)
-                    dlg.Close();
-            }));
+            Support.Click(dlg, "button1");
+            if (dlg.Visible)
+                dlg.Close();
         }
 
         // picks the file in the form's open-file dialog, as a user types its name and clicks Open
