@@ -1,11 +1,11 @@
 #!/usr/bin/env bash
 # Starts/stops the database for runs and tests: PostgreSQL (cluster in .pg/data, 127.0.0.1:55432) and, in front of it,
 # the SQL Server stand-in (stubs/sqlserver, 127.0.0.1:14330) that the program's SqlClient talks to.
-# Usage: bash scripts/db.sh start|reset|stop
+# Usage: bash scripts/db.sh start|reset|stop   (PG_PORT and STANDIN_PORT, where set, take the place of these ports)
 set -euo pipefail
 root=$(cd "$(dirname "$0")/.." && pwd)
 pgbin=$(ls -d /usr/lib/postgresql/*/bin | sort -V | tail -n 1)
-data=$root/.pg/data run=$root/.pg/run pgport=55432 port=14330 db=garvatix
+data=$root/.pg/data run=$root/.pg/run pgport=${PG_PORT:-55432} port=${STANDIN_PORT:-14330} db=garvatix
 dll=$root/stubs/sqlserver/bin/Release/net10.0/SqlServerStandIn.dll
 as_pg() { if [ "$(id -u)" = 0 ]; then runuser -u postgres -- "$@"; else "$@"; fi; }
 psql_() { "$pgbin/psql" -h "$run" -p $pgport -U postgres -X -q -v ON_ERROR_STOP=1 "$@"; }
