@@ -9,7 +9,6 @@ free_port() { local p; while p=$((20000 + RANDOM % 30000)); (exec 3<>"/dev/tcp/1
 bash scripts/db.sh stop >/dev/null
 export PG_PORT=$(free_port) STANDIN_PORT=$(free_port)
 trap "bash scripts/db.sh stop >/dev/null" EXIT
-bash scripts/db.sh start
 bash scripts/db.sh reset
 dotnet build -v q -nologo tests/GarvaTix.Tests
 sed -i "s/127\.0\.0\.1,[0-9]*/127.0.0.1,$STANDIN_PORT/" tests/GarvaTix.Tests/bin/Debug/net48/GarvaTix.Tests.dll.config
