@@ -120,11 +120,12 @@ namespace GarvaTix.Tests
             return Directory.GetFiles(loan_policy_frm.getApplicationFolder()).Select(f => f.Split('\\', '/').Last()).FirstOrDefault(f => f == name);
         }
 
-        // the copies land beside the test host's executable: remove them once checked
+        // the copies land beside the test host's executable: remove them once checked (the program makes the folder on its first save)
         static void RemoveSignedFiles(string loanId)
         {
-            foreach (string file in Directory.GetFiles(loan_policy_frm.getApplicationFolder(), loanId + "_*"))
-                File.Delete(file);
+            if (Directory.Exists(loan_policy_frm.getApplicationFolder()))
+                foreach (string file in Directory.GetFiles(loan_policy_frm.getApplicationFolder(), loanId + "_*"))
+                    File.Delete(file);
         }
 
         [Fact]
