@@ -136,13 +136,13 @@ namespace GarvaTix
                 per_comb.SelectedIndex = 0;
                 interest_method_comb.SelectedIndex = 0;
 
-                search_loan_id_comb.DisplayMember = "loan_id";
-                search_loan_id_comb.ValueMember = "loan_id";
-                search_loan_id_comb.DataSource = dset.Tables["Loans"].DefaultView;
-
                 customer_id.DataSource = dset.Tables["Customers"].DefaultView;
                 customer_id.DisplayMember = "customer_id";
                 customer_id.ValueMember = "customer_id";
+
+                search_loan_id_comb.DisplayMember = "loan_id";
+                search_loan_id_comb.ValueMember = "loan_id";
+                search_loan_id_comb.DataSource = dset.Tables["Loans"].DefaultView;
                 
             }
             catch (Exception ex)
@@ -418,6 +418,11 @@ namespace GarvaTix
                     loan_payplan.loan_payplan_rep1.SetParameterValue("processing_charge", processingCharge);
                     loan_payplan.loan_payplan_rep1.SetParameterValue("loan_amount", loan_amount.Text);
                     loan_payplan.Show();
+
+                    // The loans and guarantors are loaded again, so a loan picked after this save
+                    // shows the saved values.
+                    dbm.moveData("select * from loans where loan_id like 'L%' ", "Loans", dset);
+                    dbm.moveData("select * from client_directors_guarantors where loan_id like 'L%' ", "Guarantors", dset);
 
                     // The cleared text boxes are among those the required-field check covers, so
                     // another click stops there instead of submitting the same loan again.

@@ -179,6 +179,10 @@ namespace GarvaTix.Tests
         public void EditedLoanGetsItsNewScheduleAndGuarantorsAndLosesItsRepaymentsAndDebits()
         {
             Support.Login();
+            // the form opens on the first L-loan, this test's, whose customer is not the first customer
+            Support.Sql("delete from loans where loan_id like 'L%'");
+            AddCustomer("J4-CUST-2");
+            Support.Sql("delete from customers where customer_id='J5-CUST-1'");
             AddCustomer("J5-CUST-1");
             loan_policy_frm newLoan = new loan_policy_frm();
             newLoan.Show();
@@ -192,8 +196,9 @@ namespace GarvaTix.Tests
 
             edit_loan_policy_frm frm = new edit_loan_policy_frm();
             frm.Show();
-            Support.Field<ComboBox>(frm, "search_loan_id_comb").SelectedValue = loanId;
-            Application.DoEvents();
+            ComboBox loans = Support.Field<ComboBox>(frm, "search_loan_id_comb");
+            Assert.Equal(loanId, loans.Text);
+            Assert.Equal("J5-CUST-1", Support.Field<ComboBox>(frm, "customer_id").Text);
             Assert.Equal("12", Support.Field<TextBox>(frm, "tenure_tbx").Text);
             Assert.Equal(new[] { "Boateng Efua", "Asante Yaw" }, Column(frm, "guarantors_grid"));
             Assert.Equal(2, Column(frm, "attached_files_grid").Length);
@@ -216,6 +221,12 @@ namespace GarvaTix.Tests
             Assert.Equal(1, Convert.ToInt32(Support.Scalar("select count(*) from customer_debits where customer_id='J5-CUST-1'")));
             Assert.NotNull(SignedFile(loanId + "_1_extra.txt"));
             Assert.Equal(60.0, Report().loan_payplan_rep1.Subreports[0].DataSource.Rows[0]["total_interest"]);
+
+            // picked again, the loan shows what was saved
+            loans.SelectedIndex = -1;
+            loans.SelectedValue = loanId;
+            Assert.Equal(new[] { "6", "Fixed Interest" }, new[] { "tenure_tbx", "interest_method_comb" }.Select(c => Support.Field<Control>(frm, c).Text));
+            Assert.Equal(3, Column(frm, "guarantors_grid").Length);
             RemoveSignedFiles(loanId);
             frm.Close();
         }
