@@ -388,6 +388,8 @@ namespace RightsImplementor
                     if (mvb)
                     {
                         GarvaTix.dbase.msg("Rights successfully assigned to Login Type.", "Success", 1);
+                        // reloaded, so switching back to this type shows the rights just saved
+                        apc.moveData("select * from login_rights", "LoginTypeRights", this.dset);
                     }
                     else
                     {

@@ -55,12 +55,9 @@ namespace GarvaTix.Tests
             types.Text = "Rights Clerk";
             Assert.Equal(new[] { "Set Interest Rate" }, Ticked(forms));
             Assert.Empty(Ticked(tables));
-            form.Close();
-            form = new assign_user_rights_frm("sql");
-            Assert.Empty(Support.Messages(() => form.Show()));
-            Support.Field<ComboBox>(form, "login_types_cmb").Text = "Rights Teller";
-            Assert.Equal(new[] { "Search Records" }, Ticked(Support.Field<DataGridView>(form, "form_right_grid")));
-            Assert.Equal(new[] { "Loans" }, Ticked(Support.Field<DataGridView>(form, "search_rights_grid")));
+            types.Text = "Rights Teller";
+            Assert.Equal(new[] { "Search Records" }, Ticked(forms));
+            Assert.Equal(new[] { "Loans" }, Ticked(tables));
             form.Close();
         }
 
