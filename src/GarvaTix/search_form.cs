@@ -19,7 +19,7 @@ namespace GarvaTix
         }
 
         public int getTotalRow(DataGridView dgv) {
-          return  dgv.Rows.Count;
+          return  dgv.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow);
         }
 
         private void search_form_Load(object sender, EventArgs e)

@@ -195,12 +195,13 @@ namespace RightsImplementor
             //--condition - user is superuser
             //--condition - user not superuser
 
+            // The members are set first, so the first table's name is there when binding selects it.
+            searchTablesComboBox.DisplayMember = "user_friendly_tablename";
+            searchTablesComboBox.ValueMember = "user_friendly_tablename";
+
             if(userType == superUserName)
                 searchTablesComboBox.DataSource = rights_dset.Tables["SearchTables"].DefaultView;
             else searchTablesComboBox.DataSource = rights_dset.Tables["UserSearchTables"].DefaultView;
-
-            searchTablesComboBox.DisplayMember = "user_friendly_tablename";
-            searchTablesComboBox.ValueMember = "user_friendly_tablename";
         }
 
         public void enforceControlRight(System.Windows.Forms.Form form, string[] controlTypes)

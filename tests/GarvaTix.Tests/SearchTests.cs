@@ -47,6 +47,7 @@ namespace GarvaTix.Tests
             List<string> tables = Tables(form);
             Assert.Equal(19, tables.Count);
             ComboBox fields = Support.Field<ComboBox>(form, "search_fields");
+            Assert.NotEmpty(fields.Items);
             foreach (string table in tables)
             {
                 Pick(form, table);
@@ -60,7 +61,7 @@ namespace GarvaTix.Tests
             Assert.Equal(new[] { "Customer ID", "Serial No.", "Surname", "Other Name(s)" },
                 grid.Columns.Cast<DataGridViewColumn>().Take(4).Select(c => c.HeaderText));
             Assert.Equal("C-S1", grid.Rows[0].Cells[0].Value);
-            Assert.Equal(grid.Rows.Count.ToString(), Support.Field<Label>(form, "total_rows_lbl").Text);
+            Assert.Equal("1", Support.Field<Label>(form, "total_rows_lbl").Text);
 
             Assert.Empty(Search(form, "Client Debits", "Debit Date", "/"));
             form.Close();
