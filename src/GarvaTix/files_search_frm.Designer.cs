@@ -34,6 +34,7 @@ namespace GarvaTix
             string strFullPath = fm.getAppFolder();
             strFullPath += "SignedFiles/"; // We can change the name of the Folder here
             string[] file_paths = fm.getFileNamesContaining(strFullPath, search_tbx.Text);
+            files_grid.Rows.Clear();
             foreach (string fl in file_paths)
                 // Add Files To The DataGrid
                 files_grid.Rows.Add(new object[] { fl });

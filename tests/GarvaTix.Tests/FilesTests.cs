@@ -45,6 +45,10 @@ namespace GarvaTix.Tests
 
             grid.CurrentCell = grid.Rows[1].Cells[0];
             Assert.Single(Support.Messages(() => Support.Click(form, "button2")));
+
+            Support.Field<TextBox>(form, "search_tbx").Text = "L99999";
+            Support.Click(form, "button1");
+            Assert.Equal(0, grid.Rows.Count - (grid.AllowUserToAddRows ? 1 : 0));
             form.Close();
         }
 
