@@ -461,7 +461,7 @@ namespace GarvaTix
 
         private void customer_id_SelectedIndexChanged(object sender, EventArgs e)
         {
-
+            display_details();
         }
 
         private void customer_type_comb_SelectedIndexChanged(object sender, EventArgs e)

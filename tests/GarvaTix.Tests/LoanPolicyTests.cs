@@ -184,6 +184,7 @@ namespace GarvaTix.Tests
             AddCustomer("J4-CUST-2");
             Support.Sql("delete from customers where customer_id='J5-CUST-1'");
             AddCustomer("J5-CUST-1");
+            Support.Sql("update customers set surname='Mensah' where customer_id='J5-CUST-1'");
             loan_policy_frm newLoan = new loan_policy_frm();
             newLoan.Show();
             Support.Field<ComboBox>(newLoan, "securities_type_comb").Text = "J4 Car";
@@ -198,7 +199,13 @@ namespace GarvaTix.Tests
             frm.Show();
             ComboBox loans = Support.Field<ComboBox>(frm, "search_loan_id_comb");
             Assert.Equal(loanId, loans.Text);
-            Assert.Equal("J5-CUST-1", Support.Field<ComboBox>(frm, "customer_id").Text);
+            ComboBox customers = Support.Field<ComboBox>(frm, "customer_id");
+            Assert.Equal("J5-CUST-1", customers.Text);
+            // another customer picked shows that customer's name, the name the report prints
+            customers.SelectedValue = "J4-CUST-2";
+            Assert.Equal("Owusu Kwame", Support.Field<Label>(frm, "client_name_lbl").Text);
+            customers.SelectedValue = "J5-CUST-1";
+            Assert.Equal("Mensah Kwame", Support.Field<Label>(frm, "client_name_lbl").Text);
             Assert.Equal("12", Support.Field<TextBox>(frm, "tenure_tbx").Text);
             Assert.Equal(new[] { "Boateng Efua", "Asante Yaw" }, Column(frm, "guarantors_grid"));
             Assert.Equal(2, Column(frm, "attached_files_grid").Length);
