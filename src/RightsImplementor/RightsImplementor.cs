@@ -116,13 +116,13 @@ namespace RightsImplementor
 
         private void implementMenusRights(MenuStrip menuStrip)
         {
-            foreach (ToolStripMenuItem menuItem in menuStrip.Items)
+            foreach (ToolStripMenuItem menuItem in menuStrip.Items.OfType<ToolStripMenuItem>())
             {
-                foreach (ToolStripMenuItem submenu in menuItem.DropDownItems)
+                foreach (ToolStripMenuItem submenu in menuItem.DropDownItems.OfType<ToolStripMenuItem>())
                 {
                     if (submenu.DropDownItems.Count > 0)
                     {
-                        foreach (ToolStripMenuItem submenu2 in submenu.DropDownItems) 
+                        foreach (ToolStripMenuItem submenu2 in submenu.DropDownItems.OfType<ToolStripMenuItem>()) 
                             implementSubMenuRights(submenu2);
                     }
                     else
@@ -138,11 +138,11 @@ namespace RightsImplementor
                 applyRightToSubMenu(submenu);     
             }
             else{
-                foreach (ToolStripMenuItem subitem in submenu.DropDownItems)
+                foreach (ToolStripMenuItem subitem in submenu.DropDownItems.OfType<ToolStripMenuItem>())
                 {
                     if (subitem.DropDownItems.Count > 0)
                     {
-                        foreach (ToolStripMenuItem subitem2 in subitem.DropDownItems) 
+                        foreach (ToolStripMenuItem subitem2 in subitem.DropDownItems.OfType<ToolStripMenuItem>()) 
                             implementSubMenuRights(subitem2);
                     }
                     else
@@ -204,14 +204,14 @@ namespace RightsImplementor
             else searchTablesComboBox.DataSource = rights_dset.Tables["UserSearchTables"].DefaultView;
         }
 
-        public void enforceControlRight(System.Windows.Forms.Form form, string[] controlTypes)
+        public void enforceControlRight(System.Windows.Forms.Control form, string[] controlTypes)
         {
-            //--loop through all the groupboxes on the form and get a reference to the controls inside them
+            //--loop through all the groupboxes on the form (or container) and get a reference to the controls inside them
             string controlType = "";
             MenuStrip mnu = null;
             foreach (Control ctrl in form.Controls)
             {
-                string[] groups = new string[]{"GroupBox","Panel","TabControl","SplitControl",
+                string[] groups = new string[]{"GroupBox","Panel","TabControl","TabPage","SplitContainer","SplitterPanel",
                     "TableLayoutPanel","FlowLayoutPanel","MenuStrip"};
                 //-- get the control type
                 string[] cont = Convert.ToString(ctrl.GetType()).Split('.');
@@ -225,11 +225,8 @@ namespace RightsImplementor
                         implementMenusRights(mnu);//--implement the rights for all menus
                     }
                     else
-                    //--loop through all the controls to the groupbox also
-                        foreach (Control childCtrl in ctrl.Controls)
-                        {
-                            implementControlRight(childCtrl, controlTypes);
-                        }
+                    //--loop through all the controls to the groupbox also, and the containers inside it
+                        enforceControlRight(ctrl, controlTypes);
                 }
                 else
                     implementControlRight(ctrl, controlTypes);
