@@ -93,8 +93,8 @@ namespace RightsImplementor
 
         /// <summary>
         /// Shows the stored rights of one login type by ticking the grid rows whose label equals
-        /// the looked-up detail. The codes "f", "a", "r" and "s" are the same letters that
-        /// button1_Click writes.
+        /// the looked-up detail, trimmed for the rights as set_rights trims their labels. The
+        /// codes "f", "a", "r" and "s" are the same letters that button1_Click writes.
         /// </summary>
         private void apply_rights(string selected_login_type)
         {
@@ -115,7 +115,7 @@ namespace RightsImplementor
                     if (ldr["code_type"].ToString().Trim() == "f")
                     {
                         access_code = ldr["access_code"].ToString();
-                        right_detail = this.get_column_detail(access_code, "AllRights", "right_detail", "access_code");
+                        right_detail = this.get_column_detail(access_code, "AllRights", "right_detail", "access_code").Trim();
                         foreach (DataGridViewRow avr in form_right_grid.Rows)
                         {
                             // Only the first row with a matching label is ticked.
@@ -129,7 +129,7 @@ namespace RightsImplementor
                     else if (ldr["code_type"].ToString().Trim() == "a")
                     {
                         access_code = ldr["access_code"].ToString();
-                        right_detail = this.get_column_detail(access_code, "AllRights", "right_detail", "access_code");
+                        right_detail = this.get_column_detail(access_code, "AllRights", "right_detail", "access_code").Trim();
                         foreach (DataGridViewRow avr in accounts_right_grid.Rows)
                         {
                             if (avr.Cells[0].EditedFormattedValue.ToString() == right_detail)
@@ -142,7 +142,7 @@ namespace RightsImplementor
                     else if (ldr["code_type"].ToString().Trim() == "r")
                     {
                         access_code = ldr["access_code"].ToString();
-                        right_detail = this.get_column_detail(access_code, "AllRights", "right_detail", "access_code");
+                        right_detail = this.get_column_detail(access_code, "AllRights", "right_detail", "access_code").Trim();
                         foreach (DataGridViewRow avr in report_rights_grid.Rows)
                         {
                             if (avr.Cells[0].EditedFormattedValue.ToString() == right_detail)

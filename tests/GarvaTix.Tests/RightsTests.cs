@@ -26,7 +26,10 @@ namespace GarvaTix.Tests
             Clear("Rights Teller");
             Clear("Rights Clerk");
             Support.Sql("insert into login_types(lg_type_name) values('Rights Clerk')");
-            Support.Sql("insert into login_rights(lg_type_name,access_code,code_type,uploaded) select 'Rights Clerk',access_code,'f',false from all_rights where right_detail='Set Interest Rate'");
+            // a right stored with trailing spaces, as a padded column keeps it
+            Support.Sql("delete from all_rights where access_code='P-F1'");
+            Support.Sql("insert into all_rights(access_code,right_class,right_detail) values('P-F1','form','Padded Form  ')");
+            Support.Sql("insert into login_rights(lg_type_name,access_code,code_type,uploaded) select 'Rights Clerk',access_code,'f',false from all_rights where right_detail in ('Set Interest Rate','Padded Form  ')");
             assign_user_rights_frm form = new assign_user_rights_frm("sql");
             Assert.Empty(Support.Messages(() => form.Show()));
             DataGridView forms = Support.Field<DataGridView>(form, "form_right_grid");
@@ -53,7 +56,7 @@ namespace GarvaTix.Tests
                 + "where lg_type_name='Rights Teller' order by 1").Rows.Cast<System.Data.DataRow>().Select(r => r[0].ToString()).ToArray());
 
             types.Text = "Rights Clerk";
-            Assert.Equal(new[] { "Set Interest Rate" }, Ticked(forms));
+            Assert.Equal(new[] { "Padded Form", "Set Interest Rate" }, Ticked(forms));
             Assert.Empty(Ticked(tables));
             types.Text = "Rights Teller";
             Assert.Equal(new[] { "Search Records" }, Ticked(forms));
@@ -98,11 +101,13 @@ namespace GarvaTix.Tests
         {
             Clear("Rights Cashier");
             Support.Sql("delete from all_rights where access_code like 'T-%'");
-            Support.Sql("insert into all_rights(access_code,right_class,right_detail,posting_class,access_btn_name,access_rpt_radio_name) values"
-                + "('T-A1','account','Cash','Cash Account',null,null),('T-A2','account','Bank','Bank Account',null,null),"
-                + "('T-B1','form','Approve',null,'approve_btn',null),('T-R1','report','Daily',null,null,'daily_rbt')");
+            Support.Sql("insert into all_rights(access_code,right_class,right_detail,posting_class,access_btn_name,access_rpt_radio_name,menu_item_name) values"
+                + "('T-A1','account','Cash','Cash Account',null,null,null),('T-A2','account','Bank','Bank Account',null,null,null),"
+                + "('T-B1','form','Approve',null,'approve_btn',null,null),('T-R1','report','Daily',null,null,'daily_rbt',null),"
+                + "('T-M1','form','Till',null,null,null,'till_menu'),('T-M2','form','Till Day',null,null,null,'till_day_menu')");
             Support.Sql("insert into login_rights(lg_type_name,access_code,code_type,uploaded) values"
-                + "('Rights Cashier','T-A1','a',false),('Rights Cashier','T-B1','f',false),('Rights Cashier','T-R1','r',false)");
+                + "('Rights Cashier','T-A1','a',false),('Rights Cashier','T-B1','f',false),('Rights Cashier','T-R1','r',false),"
+                + "('Rights Cashier','T-M1','f',false),('Rights Cashier','T-M2','f',false)");
 
             rightsImplementor cashier = new rightsImplementor("Rights Cashier", "sql");
             ComboBox accounts = new ComboBox(), affected = new ComboBox();
@@ -120,8 +125,27 @@ namespace GarvaTix.Tests
             form.Controls.AddRange(controls.Take(2).ToArray());
             group.Controls.AddRange(controls.Skip(2).ToArray());
             form.Controls.Add(group);
+            // buttons deeper in containers: a tab page of a tab control, a split container's panel
+            Button[] nested = { new Button { Name = "approve_btn" }, new Button { Name = "reject_btn" }, new Button { Name = "reject_btn" } };
+            TabControl tabs = new TabControl();
+            tabs.TabPages.Add(new TabPage());
+            tabs.TabPages[0].Controls.AddRange(nested.Take(2).ToArray());
+            SplitContainer split = new SplitContainer();
+            split.Panel1.Controls.Add(nested[2]);
+            form.Controls.AddRange(new Control[] { tabs, split });
+            // menus with separators between their items, at each level
+            ToolStripMenuItem[] items = { new ToolStripMenuItem { Name = "till_menu" }, new ToolStripMenuItem { Name = "close_menu" },
+                new ToolStripMenuItem { Name = "till_day_menu" }, new ToolStripMenuItem { Name = "till_month_menu" } };
+            ToolStripMenuItem reports = new ToolStripMenuItem { Name = "reports_menu" }, till = new ToolStripMenuItem { Name = "till_reports_menu" };
+            till.DropDownItems.AddRange(new ToolStripItem[] { items[2], new ToolStripSeparator(), items[3] });
+            reports.DropDownItems.AddRange(new ToolStripItem[] { items[0], new ToolStripSeparator(), items[1], till });
+            MenuStrip menu = new MenuStrip();
+            menu.Items.AddRange(new ToolStripItem[] { reports, new ToolStripSeparator() });
+            form.Controls.Add(menu);
             cashier.enforceControlRight(form, new[] { "Button", "RadioButton" });
             Assert.Equal(new[] { true, false, true, false, true }, controls.Select(c => c.Enabled));
+            Assert.Equal(new[] { true, false, false }, nested.Select(c => c.Enabled));
+            Assert.Equal(new[] { true, false, true, false }, items.Select(c => c.Enabled));
         }
     }
 }
