@@ -22,8 +22,8 @@ namespace GarvaTix
 
         // This method will return the name of the program that opens the given file extension
         public static string get_process_name(string file_extension) {
-            // Matching is case-sensitive, so "Pdf" falls to the default.
-            switch (file_extension) {
+            // Matching ignores case, so "PDF" and "Pdf" open as "pdf" does.
+            switch (file_extension.ToLower()) {
                 case "xls": case"xlsx":
                     return "excel";
                 case "doc": case"docx":
@@ -34,7 +34,7 @@ namespace GarvaTix
                     return "AcroRd32.exe"; 
                 case "mdb":case "mdbx":
                     return "msaccess"; 
-                case "JPEG": case "JPG": case "jpg": case "png": case "PNG": case "bmp": case "dib": case "JPE": case "JFIF": case "GIF": case "TIF": case "TIFF": case "jpeg":
+                case "jpg": case "png": case "bmp": case "dib": case "jpe": case "jfif": case "gif": case "tif": case "tiff": case "jpeg":
                     return "mspaint";
                 case "txt":
                     return "notepad";
@@ -64,10 +64,10 @@ namespace GarvaTix
         // this method will return the path of the applicatin
         public string getAppFolder()
         {
-            string[] strFullPath = Application.ExecutablePath.Split('/');
+            string[] strFullPath = Application.ExecutablePath.Split('\\', '/');
             string strPath= "";
-            // Drops the final segment and keeps the trailing '/', e.g. "C:/app/tool.exe" gives
-            // "C:/app/".
+            // Drops the final segment and keeps the trailing '/', e.g. "C:\app\tool.exe" or
+            // "C:/app/tool.exe" gives "C:/app/".
             for (int i = 0; i < (strFullPath.Length - 1); i++)
                 strPath += (strFullPath[i] + "/");
 

@@ -53,7 +53,7 @@ namespace GarvaTix.Tests
         }
 
         [Fact]
-        public void ProgramNamesFollowTheExtensionCaseSensitively()
+        public void ProgramNamesFollowTheExtensionInAnyCase()
         {
             Assert.Equal("excel", FilesManip.get_process_name("xlsx"));
             Assert.Equal("winword", FilesManip.get_process_name("doc"));
@@ -62,7 +62,9 @@ namespace GarvaTix.Tests
             Assert.Equal("msaccess", FilesManip.get_process_name("mdb"));
             Assert.Equal("mspaint", FilesManip.get_process_name("JPG"));
             Assert.Equal("notepad", FilesManip.get_process_name("txt"));
-            Assert.Equal("", FilesManip.get_process_name("Pdf"));
+            Assert.Equal("AcroRd32.exe", FilesManip.get_process_name("PDF"));
+            Assert.Equal("mspaint", FilesManip.get_process_name("Gif"));
+            Assert.Equal("", FilesManip.get_process_name("xyz"));
         }
     }
 }
