@@ -231,7 +231,7 @@ namespace GarvaTix
             {
                 return false;
             }
-            if (!System.Text.RegularExpressions.Regex.IsMatch(text, "^(\\d|\\w| |@|#|!|>|<|)|()+$"))
+            if (!System.Text.RegularExpressions.Regex.IsMatch(text, "^(\\d|\\w| |@|#|!|>|<|\\)|\\()+$"))
             {
                 return false;
             }

@@ -43,6 +43,8 @@ namespace GarvaTix.Tests
             Assert.True(validator.isCleanStringAllowNull(" x "));
             Assert.False(validator.isCleanStringAllowNull("drop it"));
             Assert.False(validator.isCleanPassword("drop"));
+            Assert.True(validator.isCleanPassword("p@ss(1)"));
+            Assert.False(validator.isCleanPassword("p'ss;"));
         }
 
         [Fact]
