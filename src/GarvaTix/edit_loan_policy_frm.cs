@@ -90,7 +90,7 @@ namespace GarvaTix
                 {
                     // Each guarantor becomes one '#'-separated record, with surname first and
                     // onames second. button3_Click shows field 0, and
-                    // guarantors_grid_UserDeletingRow searches for "surname#first-name", so
+                    // guarantors_grid_UserDeletingRow matches fields 0 and 1 to the shown name, so
                     // changing the field order breaks both.
                     loan_client_business_frm.directorsList.Add(dr["surname"].ToString() + "#" + dr["onames"].ToString() +
                                                                "#" + dr["sex"].ToString()
@@ -311,11 +311,11 @@ namespace GarvaTix
                 String processingChargePer = "policyLoan";
                 String guarsysta = "";
                 String guarstringy = "";
-                // All guarantor records are joined with '~' into one string that is passed to the
-                // schedule builder.
+                // All guarantor records are joined with '~' into one string, without a trailing
+                // '~', that is passed to the schedule builder.
                 foreach (String str in loan_client_business_frm.directorsList)
                     guarsysta = guarsysta + str + "~";
-                guarsysta.Remove(guarsysta.Length - 1);
+                guarsysta = guarsysta.Remove(guarsysta.Length - 1);
                 guarstringy = guarsysta;
 
                 // The box holds either an amount or a percentage of the approved amount. For
@@ -576,15 +576,15 @@ namespace GarvaTix
         private void guarantors_grid_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
             DataGridViewRow r = e.Row;
-            string[] name = r.Cells[0].EditedFormattedValue.ToString().Split(' ');
-            // The key rebuilds the start of a record from the shown name. For example, "Banda John
-            // Paul" gives "Banda#John" and a single word "Banda" gives "Banda#". The first record
-            // containing the key is removed.
-            string key = name.Length > 1 ? name[0] + "#" + name[1] : name[0] + "#";
+            string name = r.Cells[0].EditedFormattedValue.ToString();
+            // A row shows a record's surname (button3_Click) or its surname and other names joined
+            // by a space (setGuarantors). The first record shown as the row is removed.
+            string[] key;
 
             foreach (Object ob in loan_client_business_frm.directorsList)
             {
-                if (ob.ToString().Contains(key))
+                key = ob.ToString().Split('#');
+                if (key[0] == name || key[0] + " " + key[1] == name)
                 {
                     // The loop breaks right after Remove because changing an ArrayList while a
                     // foreach runs over it throws on the next step.

@@ -428,12 +428,12 @@ namespace GarvaTix
         private void guarantors_grid_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
             DataGridViewRow row = e.Row;
-            // Rebuilds "first#second" from the displayed "first second" to find the matching list
-            // entry.
-            string[] names = row.Cells[0].EditedFormattedValue.ToString().Split(' ');
+            // The matching list entry is the one whose first two fields, joined by a space, are
+            // the displayed name, as button3_Click shows them.
+            string name = row.Cells[0].EditedFormattedValue.ToString();
             foreach (object guarantor in loan_client_business_frm.directorsList)
             {
-                if (guarantor.ToString().Contains(names[0] + "#" + names[1]))
+                if (string.Join(" ", guarantor.ToString().Split('#'), 0, 2) == name)
                 {
                     // Only the first matching entry is removed. The break is required because the
                     // list cannot change while foreach is enumerating it.

@@ -58,6 +58,15 @@ namespace GarvaTix.Tests
             });
         }
 
+        // deletes a grid's row as the Delete key does under .NET: UserDeletingRow, then the row goes (Mono's raises no UserDeletingRow)
+        static void DeleteRow(Form frm, string grid, int index)
+        {
+            DataGridView rows = Support.Field<DataGridView>(frm, grid);
+            typeof(DataGridView).GetMethod("OnUserDeletingRow", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(rows, new object[] { new DataGridViewRowCancelEventArgs(rows.Rows[index]) });
+            rows.Rows.RemoveAt(index);
+        }
+
         // clicks the dialog's OK, then closes it if a refusal kept it open
         static void Ok(Form dlg)
         {
@@ -101,6 +110,9 @@ namespace GarvaTix.Tests
             Fill(frm, customerId, method, "12", "Monthly");
             Assert.Empty(AddGuarantor(frm, "Boateng", "Efua"));
             Assert.Empty(AddGuarantor(frm, "Asante", "Yaw"));
+            // a guarantor whose surname holds a space, added and deleted again, is not saved
+            Assert.Empty(AddGuarantor(frm, "Adu Boahen", "Kofi"));
+            DeleteRow(frm, "guarantors_grid", 2);
             Assert.Equal(new[] { "Boateng Efua", "Asante Yaw" }, Column(frm, "guarantors_grid"));
             foreach (string doc in docs)
                 AddDocument(frm, doc);
@@ -210,6 +222,8 @@ namespace GarvaTix.Tests
             Assert.Equal(new[] { "Boateng Efua", "Asante Yaw" }, Column(frm, "guarantors_grid"));
             Assert.Equal(2, Column(frm, "attached_files_grid").Length);
             Assert.Empty(AddGuarantor(frm, "Darko", "Akua"));
+            Assert.Empty(AddGuarantor(frm, "Adu Boahen", "Akua"));
+            DeleteRow(frm, "guarantors_grid", 3);
             Assert.Equal(new[] { "Boateng", "Asante", "Darko" }, Column(frm, "guarantors_grid"));
             AddDocument(frm, Doc("extra.txt"));
             Set(frm, "interest_method_comb", "Fixed Interest");
