@@ -16,7 +16,9 @@ export MONO_IOMAP=all PATH="$PWD/stubs/bin:$PATH"
 # The forms need a display. Xvfb picks a free one itself (-displayfd): the lock files in /tmp that xvfb-run -a goes by
 # miss the X servers of other sandboxes, and then it runs the tests without one.
 rm -f .pg/display
-Xvfb -displayfd 3 -screen 0 1280x1024x24 3>.pg/display 2>.pg/xvfb.log &
+# -noreset: the test host opens the display, closes it and opens it again; a server that resets when its last client
+# leaves refuses that second connection now and then ("Could not open display").
+Xvfb -noreset -displayfd 3 -screen 0 1280x1024x24 3>.pg/display 2>.pg/xvfb.log &
 trap "kill $! 2>/dev/null || :; bash scripts/db.sh stop >/dev/null" EXIT
 for _ in $(seq 100); do [ -s .pg/display ] && break; sleep 0.1; done
 [ -s .pg/display ] || { cat .pg/xvfb.log >&2; echo "Xvfb did not start" >&2; exit 1; }
