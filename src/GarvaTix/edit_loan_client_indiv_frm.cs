@@ -226,9 +226,9 @@ namespace GarvaTix
                 search_client_id_comb.ValueMember = "client_id";
                 search_client_id_comb.DataSource = dset.Tables["IndividualClients"].DefaultView;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                dbase.msg(ex.Message, "", 0);
             }
         }
 
@@ -291,15 +291,16 @@ namespace GarvaTix
                         pow_tbx.Text = row["pow"].ToString();
                         folder_addr_tbx.Text = row["folder_addr"].ToString();
 
-                        // bool.Parse takes only "True" or "False" (any case, surrounding spaces
-                        // allowed). Anything else throws, including the empty text of a DBNull,
-                        // and the catch below then stops filling the form at this point.
-                        if (bool.Parse(row["has_borrowing_default"].ToString()))
+                        // Only "True" (any case, surrounding spaces allowed) checks Yes; anything
+                        // else, including the empty text of a DBNull, checks No, as a save of
+                        // neither button stores 0.
+                        bool flag;
+                        if (bool.TryParse(row["has_borrowing_default"].ToString(), out flag) && flag)
                             borrowing_default_yes_chx.Checked = true;
                         else
                             borrowing_default_no_chx.Checked = true;
 
-                        if (bool.Parse(row["legal_investig_subject"].ToString()))
+                        if (bool.TryParse(row["legal_investig_subject"].ToString(), out flag) && flag)
                             legal_investig_subject_yes_chx.Checked = true;
                         else
                             legal_investig_subject_no_chx.Checked = true;
@@ -330,10 +331,11 @@ namespace GarvaTix
                                 // Liability record field order is institution, loan amount, debt
                                 // balance, due date. For example, institution "Bank A", loan 5000
                                 // and balance 1200 give "Bank A#5000#1200#" followed by the due
-                                // date. button6_Click reads fields 0 and 2 back out, so the order
+                                // date, or nothing where none is stored (a save keeps it so).
+                                // button6_Click reads fields 0 and 2 back out, so the order
                                 // must stay.
                                 edit_loan_client_business_frm.existingLiabilityList.Add(liabilityRow["institution_name"].ToString() + "#" + liabilityRow["loan_amount"].ToString() + "#"
-                                    + liabilityRow["debt_balance"].ToString() + "#" + DateTime.Parse(liabilityRow["due_date"].ToString()).ToString("yyyy/MM/dd"));
+                                    + liabilityRow["debt_balance"].ToString() + "#" + (liabilityRow["due_date"] == DBNull.Value ? "" : DateTime.Parse(liabilityRow["due_date"].ToString()).ToString("yyyy/MM/dd")));
                                 rowCounter++;
                             }
                         }
@@ -357,7 +359,7 @@ namespace GarvaTix
                                 // income, telephone, email, address. The grid shows only the name,
                                 // and the whole record is what gets sent on save.
                                 loan_client_indiv_frm.employersList.Add(employersRow["employer_name"].ToString() + "#" + employersRow["job_title"].ToString() + "#"
-                                    + employersRow["employment_type"].ToString() + "#" + DateTime.Parse(employersRow["emp_start_date"].ToString()).ToString("yyyy/MM/dd") + "#"
+                                    + employersRow["employment_type"].ToString() + "#" + (employersRow["emp_start_date"] == DBNull.Value ? "" : DateTime.Parse(employersRow["emp_start_date"].ToString()).ToString("yyyy/MM/dd")) + "#"
                                     + employersRow["net_monthly_income"].ToString() + "#" + employersRow["employer_tel"].ToString() + "#"
                                     + employersRow["employer_email"].ToString() + "#" + employersRow["employer_addr"].ToString());
                                 clientRowCounter++;
@@ -368,7 +370,7 @@ namespace GarvaTix
                                 spouse_employers_grid.Rows.Add();
                                 spouse_employers_grid.Rows[spouseRowCounter].Cells[0].Value = employersRow["employer_name"].ToString();
                                 loan_client_indiv_frm.spouseEmployersList.Add(employersRow["employer_name"].ToString() + "#" + employersRow["job_title"].ToString() + "#"
-                                    + employersRow["employment_type"].ToString() + "#" + DateTime.Parse(employersRow["emp_start_date"].ToString()).ToString("yyyy/MM/dd") + "#"
+                                    + employersRow["employment_type"].ToString() + "#" + (employersRow["emp_start_date"] == DBNull.Value ? "" : DateTime.Parse(employersRow["emp_start_date"].ToString()).ToString("yyyy/MM/dd")) + "#"
                                     + employersRow["net_monthly_income"].ToString() + "#" + employersRow["employer_tel"].ToString() + "#"
                                     + employersRow["employer_email"].ToString() + "#" + employersRow["employer_addr"].ToString());
                                 spouseRowCounter++;
@@ -395,9 +397,9 @@ namespace GarvaTix
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                dbase.msg(ex.Message, "", 0);
             }
         }
 

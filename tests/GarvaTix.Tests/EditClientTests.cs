@@ -126,6 +126,23 @@ namespace GarvaTix.Tests
         }
 
         [Fact]
+        public void ClientWithUndatedLiabilityAndEmployerIsShownWholeAndSavedSo()
+        {
+            Support.Login();
+            AddClient("J6-EDIT-3");
+            Support.Sql("insert into client_existing_liabilities(client_id,institution_name,loan_amount,debt_balance) values(@p0,'J6 Rural Bank',5000,1200)", "J6-EDIT-3");
+            Support.Sql("insert into employers(client_id,account_type,employer_name,job_title,employment_type,net_monthly_income) "
+                + "values(@p0,'client','Cocoa Board','Clerk','Permanent',1500)", "J6-EDIT-3");
+            edit_loan_client_indiv_frm frm = Pick(new edit_loan_client_indiv_frm(), "J6-EDIT-3");
+            Assert.Equal(new[] { "Cocoa Board" }, Column(frm, "employers_grid", 0));
+            Assert.Equal(new[] { "Client successfully added to database." }, Support.Messages(() => Support.Click(frm, "button4")));
+            Assert.Equal("Cocoa Board 1500 J6 Rural Bank 1200", Support.Scalar("select e.employer_name||' '||e.net_monthly_income||' '||l.institution_name"
+                + "||' '||l.debt_balance from employers e join client_existing_liabilities l using (client_id) "
+                + "where client_id='J6-EDIT-3' and e.emp_start_date is null and l.due_date is null"));
+            frm.Close();
+        }
+
+        [Fact]
         public void MissingFieldNonNumericYearsAndMarriedWithoutSpouseAreRefused()
         {
             Support.Login();
