@@ -376,13 +376,13 @@ namespace GarvaTix
                             // "L001_1_deed.pdf". displayLoan finds files by that "L001_" prefix.
                             newFilePath = loan_id.Text.Trim() + "_" + paperNo.ToString() + "_" + co[co.Length - 1];
 
-                            // A file already in the folder whose name has both this file name and
-                            // the loan id is not copied again. Attachments loaded by displayLoan
-                            // come from this folder, so they match themselves here. paperNo only
-                            // grows when a copy is made.
+                            // A file already in the folder whose name starts with the loan id and
+                            // '_' and has this file name is not copied again (loan L10's files are
+                            // not L1's). Attachments loaded by displayLoan come from this folder, so
+                            // they match themselves here. paperNo only grows when a copy is made.
                             foreach (string s in allFile)
                             {
-                                if (s.Contains(co[co.Length - 1]) && s.Contains(loan_id.Text.Trim()))
+                                if (s.Contains(co[co.Length - 1]) && Path.GetFileName(s).StartsWith(loan_id.Text.Trim() + "_"))
                                 {
                                     copy = true;
                                     break;

@@ -197,6 +197,8 @@ namespace GarvaTix.Tests
             Support.Sql("delete from customers where customer_id='J5-CUST-1'");
             AddCustomer("J5-CUST-1");
             Support.Sql("update customers set surname='Mensah' where customer_id='J5-CUST-1'");
+            // the 10000th loan, L10000, whose id starts loan L100000's
+            Support.Sql("update loan_id_info set last_loan_id=9999");
             loan_policy_frm newLoan = new loan_policy_frm();
             newLoan.Show();
             Support.Field<ComboBox>(newLoan, "securities_type_comb").Text = "J4 Car";
@@ -226,6 +228,8 @@ namespace GarvaTix.Tests
             DeleteRow(frm, "guarantors_grid", 3);
             Assert.Equal(new[] { "Boateng", "Asante", "Darko" }, Column(frm, "guarantors_grid"));
             AddDocument(frm, Doc("extra.txt"));
+            // loan L100000's copy of a file of the same name is not this loan's
+            File.WriteAllText(Path.Combine(loan_policy_frm.getApplicationFolder(), loanId + "0_1_extra.txt"), "L100000's");
             Set(frm, "interest_method_comb", "Fixed Interest");
             Set(frm, "tenure_tbx", "6");
             Set(frm, "repayment_options_comb", "Quarterly");
@@ -249,6 +253,7 @@ namespace GarvaTix.Tests
             Assert.Equal(new[] { "6", "Fixed Interest" }, new[] { "tenure_tbx", "interest_method_comb" }.Select(c => Support.Field<Control>(frm, c).Text));
             Assert.Equal(3, Column(frm, "guarantors_grid").Length);
             RemoveSignedFiles(loanId);
+            RemoveSignedFiles(loanId + "0");
             frm.Close();
         }
 
