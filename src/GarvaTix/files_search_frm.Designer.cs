@@ -49,9 +49,9 @@ namespace GarvaTix
                 string fileName = files_grid.SelectedCells[0].EditedFormattedValue.ToString();
                 fm.displayFile(fileName);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                dbase.msg("The program needed to open this file is not installed on this machine.", "Program Error", 0);
+                dbase.msg(ex.Message, "Program Error", 0);
             }
             this.Cursor = Cursors.Arrow;
         
