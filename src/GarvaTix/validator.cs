@@ -416,7 +416,7 @@ namespace GarvaTix
         {
             // The whole text must match the pattern. A null argument makes IsMatch throw, and this
             // method does not catch it.
-            Regex regex = new Regex(@"^((\b[(\w)#-.]*\b)@(\b[(\w)#-.]*\b).(\b[(\w)#-]*\b))$", RegexOptions.IgnoreCase);
+            Regex regex = new Regex(@"^((\b[(\w)#\-.]*\b)@(\b[(\w)#\-.]*\b)\.(\b[(\w)#-]*\b))$", RegexOptions.IgnoreCase);
             if (regex.IsMatch(text))
             {
                 return text;
