@@ -48,13 +48,15 @@ namespace GarvaTix
             try
             {
                 string[] strfile_extension = fileName.Split('.');
-                System.Diagnostics.Process proc = new System.Diagnostics.Process();
-                // Only the text after the last '.' is used. An empty program name makes Start
-                // throw, which the catch reports.
-                proc.StartInfo.FileName = get_process_name(strfile_extension[strfile_extension.Length-1]);
-                // Quotes keep a path with spaces as one argument.
-                proc.StartInfo.Arguments = "\"" + fileName + "\"";
-                proc.Start();
+                using (System.Diagnostics.Process proc = new System.Diagnostics.Process())
+                {
+                    // Only the text after the last '.' is used. An empty program name makes Start
+                    // throw, which the catch reports.
+                    proc.StartInfo.FileName = get_process_name(strfile_extension[strfile_extension.Length-1]);
+                    // Quotes keep a path with spaces as one argument.
+                    proc.StartInfo.Arguments = "\"" + fileName + "\"";
+                    proc.Start();
+                }
             }
             catch(Exception ex)
             {

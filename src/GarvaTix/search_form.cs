@@ -656,10 +656,12 @@ namespace GarvaTix
         {
             dbase.export_datagridview_to_excel(dataGridView1, "result.xls");
             //open
-            System.Diagnostics.Process prc = new System.Diagnostics.Process();
-            prc.StartInfo.FileName = "excel";
-            prc.StartInfo.Arguments = "result.xls";
-            prc.Start();
+            using (System.Diagnostics.Process prc = new System.Diagnostics.Process())
+            {
+                prc.StartInfo.FileName = "excel";
+                prc.StartInfo.Arguments = "result.xls";
+                prc.Start();
+            }
         }
     }
 }
