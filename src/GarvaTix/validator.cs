@@ -15,7 +15,7 @@ namespace GarvaTix
         {
         }
 
-        public static bool validateRequiredTextBoxes(System.Windows.Forms.TextBox[] textBoxes)
+        public static bool validateRequiredTextBoxes(TextBox[] textBoxes)
         {
             foreach (TextBox box in textBoxes)
             {
@@ -29,7 +29,7 @@ namespace GarvaTix
             return true;
         }
 
-        public static bool validateRequiredComboBoxes(System.Windows.Forms.ComboBox[] comboBoxes)
+        public static bool validateRequiredComboBoxes(ComboBox[] comboBoxes)
         {
             foreach (ComboBox box in comboBoxes)
             {
@@ -66,8 +66,8 @@ namespace GarvaTix
                 return false;
             }
             // A non-string argument throws InvalidCastException. Nothing here catches it.
-            string str5 = (string)ob;
-            if (System.Text.RegularExpressions.Regex.IsMatch(str5, "^[0-9]+$"))
+            string text = (string)ob;
+            if (Regex.IsMatch(text, "^[0-9]+$"))
             {
                 return true;
             }
@@ -80,10 +80,10 @@ namespace GarvaTix
             {
                 return false;
             }
-            string str5 = (string)ob;
+            string text = (string)ob;
             // Whitespace-only text is accepted as well as all digits. Null is still rejected
             // above.
-            if (System.Text.RegularExpressions.Regex.IsMatch(str5, "^[0-9]+$") || (str5.Trim() == ""))
+            if (Regex.IsMatch(text, "^[0-9]+$") || (text.Trim() == ""))
             {
                 return true;
             }
@@ -116,10 +116,10 @@ namespace GarvaTix
             {
                 return false;
             }
-            string str5 = (string)ob;
+            string text = (string)ob;
             // Only ASCII digits 0-9 are accepted, with no sign, decimal point or spaces. An empty
             // string fails because '+' needs at least one digit.
-            if (System.Text.RegularExpressions.Regex.IsMatch(str5, "^[0-9]+$"))
+            if (Regex.IsMatch(text, "^[0-9]+$"))
             {
                 return true;
             }
@@ -135,7 +135,7 @@ namespace GarvaTix
             {
                 return number;
             }
-            System.Windows.Forms.MessageBox.Show("Enter a number between " + min.ToString() + " and " + max.ToString() + ".", "Invalid Operation");
+            MessageBox.Show("Enter a number between " + min.ToString() + " and " + max.ToString() + ".", "Invalid Operation");
             return null;
         }
 
@@ -143,11 +143,11 @@ namespace GarvaTix
         {
             try
             {
-                string[] strArray = str.Split(new char[] { delim });
+                string[] parts = str.Split(delim);
                 // Swaps the first and third parts before parsing, so "31/12/2024" with '/' becomes
                 // "2024/12/31". Fewer than three parts throws inside the try and returns false.
                 // Parts after the third are ignored.
-                string s = strArray[2] + delim + strArray[1] + delim + strArray[0];
+                string s = parts[2] + delim + parts[1] + delim + parts[0];
                 DateTime.Parse(s);
                 return true;
             }
@@ -161,7 +161,7 @@ namespace GarvaTix
         {
             Regex regex;
             text = text.Trim();
-            string[] strArray = new string[] { "alter", "select", "insert", "delete", "update", "truncate", "drop", "create", "grant", "revoke", "commit", "rollback", "explain" };
+            string[] keywords = new string[] { "alter", "select", "insert", "delete", "update", "truncate", "drop", "create", "grant", "revoke", "commit", "rollback", "explain" };
             // Empty or whitespace-only text is rejected. A null argument throws at the Trim call
             // above, before this point.
             if (text.Trim() == "")
@@ -170,21 +170,19 @@ namespace GarvaTix
             }
             // Rejects any non-word character directly followed by whitespace. "a, b" fails but
             // "a,b" passes.
-            if (System.Text.RegularExpressions.Regex.IsMatch(text, "\\W\\s"))
+            if (Regex.IsMatch(text, "\\W\\s"))
             {
                 return false;
             }
-            char[] separator = new char[] { ' ' };
-            string[] textArray2 = text.Split(separator);
-            foreach (string str in textArray2)
+            foreach (string word in text.Split(' '))
             {
-                foreach (string str2 in strArray)
+                foreach (string keyword in keywords)
                 {
                     // A keyword matches only as a whole space-separated token, ignoring case.
                     // "Select" is rejected but "selection" passes. Tabs or newlines are not
                     // separators, so "drop\ttable" stays one token and is not matched.
-                    regex = new Regex("^" + str2 + "$", RegexOptions.IgnoreCase);
-                    if (regex.IsMatch(str))
+                    regex = new Regex("^" + keyword + "$", RegexOptions.IgnoreCase);
+                    if (regex.IsMatch(word))
                     {
                         return false;
                     }
@@ -196,25 +194,23 @@ namespace GarvaTix
         public static bool isCleanAddress(string text)
         {
             text = text.Trim();
-            string[] strArray = new string[] { "alter", "select", "insert", "delete", "update", "truncate", "drop", "create", "grant", "revoke", "commit", "rollback", "explain" };
+            string[] keywords = new string[] { "alter", "select", "insert", "delete", "update", "truncate", "drop", "create", "grant", "revoke", "commit", "rollback", "explain" };
             if (text.Trim() == "")
             {
                 return false;
             }
             // Only letters, digits, space, comma, '#', '-' and '_' are allowed. "12 Main St."
             // fails because of the period.
-            if (!System.Text.RegularExpressions.Regex.IsMatch(text, "^([a-z]|[A-Z]|[0-9]|( )|,|#|-|_)+$"))
+            if (!Regex.IsMatch(text, "^([a-z]|[A-Z]|[0-9]|( )|,|#|-|_)+$"))
             {
                 return false;
             }
-            char[] separator = new char[] { ' ' };
-            string[] textArray2 = text.Split(separator);
-            foreach (string str in textArray2)
+            foreach (string word in text.Split(' '))
             {
-                foreach (string str2 in strArray)
+                foreach (string keyword in keywords)
                 {
-                    Regex regex = new Regex("^" + str2 + "$", RegexOptions.IgnoreCase);
-                    if (regex.IsMatch(str))
+                    Regex regex = new Regex("^" + keyword + "$", RegexOptions.IgnoreCase);
+                    if (regex.IsMatch(word))
                     {
                         return false;
                     }
@@ -226,23 +222,21 @@ namespace GarvaTix
         public static bool isCleanPassword(string text)
         {
             text = text.Trim();
-            string[] strArray = new string[] { "alter", "select", "insert", "delete", "update", "truncate", "drop", "create", "grant", "revoke", "commit", "rollback", "explain" };
+            string[] keywords = new string[] { "alter", "select", "insert", "delete", "update", "truncate", "drop", "create", "grant", "revoke", "commit", "rollback", "explain" };
             if (text.Trim() == "")
             {
                 return false;
             }
-            if (!System.Text.RegularExpressions.Regex.IsMatch(text, "^(\\d|\\w| |@|#|!|>|<|\\)|\\()+$"))
+            if (!Regex.IsMatch(text, "^(\\d|\\w| |@|#|!|>|<|\\)|\\()+$"))
             {
                 return false;
             }
-            char[] separator = new char[] { ' ' };
-            string[] textArray2 = text.Split(separator);
-            foreach (string str in textArray2)
+            foreach (string word in text.Split(' '))
             {
-                foreach (string str2 in strArray)
+                foreach (string keyword in keywords)
                 {
-                    Regex regex = new Regex("^" + str2 + "$", RegexOptions.IgnoreCase);
-                    if (regex.IsMatch(str))
+                    Regex regex = new Regex("^" + keyword + "$", RegexOptions.IgnoreCase);
+                    if (regex.IsMatch(word))
                     {
                         return false;
                     }
@@ -256,19 +250,17 @@ namespace GarvaTix
             // Unlike isCleanAddress, this has no emptiness check and no character whitelist. An
             // empty string passes, because it splits into one empty token that matches no keyword.
             text = text.Trim();
-            string[] strArray = new string[] { "alter", "select", "insert", "delete", "update", "truncate", "drop", "create", "grant", "revoke", "commit", "rollback", "explain" };
-            if (System.Text.RegularExpressions.Regex.IsMatch(text, "\\W\\s"))
+            string[] keywords = new string[] { "alter", "select", "insert", "delete", "update", "truncate", "drop", "create", "grant", "revoke", "commit", "rollback", "explain" };
+            if (Regex.IsMatch(text, "\\W\\s"))
             {
                 return false;
             }
-            char[] separator = new char[] { ' ' };
-            string[] textArray2 = text.Split(separator);
-            foreach (string str in textArray2)
+            foreach (string word in text.Split(' '))
             {
-                foreach (string str2 in strArray)
+                foreach (string keyword in keywords)
                 {
-                    Regex regex = new Regex("^" + str2 + "$", RegexOptions.IgnoreCase);
-                    if (regex.IsMatch(str))
+                    Regex regex = new Regex("^" + keyword + "$", RegexOptions.IgnoreCase);
+                    if (regex.IsMatch(word))
                     {
                         return false;
                     }
@@ -281,19 +273,17 @@ namespace GarvaTix
         {
             // The text is not trimmed here, so surrounding spaces are kept. Leading or trailing
             // spaces produce empty tokens, which never match a keyword.
-            string[] strArray = new string[] { "alter", "select", "insert", "delete", "update", "truncate", "drop", "create", "grant", "revoke", "commit", "rollback", "explain" };
-            if (System.Text.RegularExpressions.Regex.IsMatch(text, "\\W\\s"))
+            string[] keywords = new string[] { "alter", "select", "insert", "delete", "update", "truncate", "drop", "create", "grant", "revoke", "commit", "rollback", "explain" };
+            if (Regex.IsMatch(text, "\\W\\s"))
             {
                 return false;
             }
-            char[] separator = new char[] { ' ' };
-            string[] textArray2 = text.Split(separator);
-            foreach (string str in textArray2)
+            foreach (string word in text.Split(' '))
             {
-                foreach (string str2 in strArray)
+                foreach (string keyword in keywords)
                 {
-                    Regex regex = new Regex("^" + str2 + "$", RegexOptions.IgnoreCase);
-                    if (regex.IsMatch(str))
+                    Regex regex = new Regex("^" + keyword + "$", RegexOptions.IgnoreCase);
+                    if (regex.IsMatch(word))
                     {
                         return false;
                     }
