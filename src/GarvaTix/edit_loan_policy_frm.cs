@@ -308,15 +308,13 @@ namespace GarvaTix
 
                 int tenure = Int32.Parse(tenure_tbx.Text);
 
-                String processingChargePer = "policyLoan";
-                String guarsysta = "";
-                String guarstringy = "";
+                String loanType = "policyLoan";
+                String guarantors = "";
                 // All guarantor records are joined with '~' into one string, without a trailing
                 // '~', that is passed to the schedule builder.
                 foreach (String str in loan_client_business_frm.directorsList)
-                    guarsysta = guarsysta + str + "~";
-                guarsysta = guarsysta.Remove(guarsysta.Length - 1);
-                guarstringy = guarsysta;
+                    guarantors = guarantors + str + "~";
+                guarantors = guarantors.Remove(guarantors.Length - 1);
 
                 // The box holds either an amount or a percentage of the approved amount. For
                 // example, 3 with "%" on a loan of 10000 gives 3 / 100 * 10000 = 300; with "Flat
@@ -333,7 +331,7 @@ namespace GarvaTix
                     issue_date, tenure, Double.Parse(loan_amount.Text), repayment_start_date, per_comb.Text, Double.Parse(amt_requested_tbx.Text), request_purpose_tbx.Text,
                     repayment_source_tbx.Text, processingCharge, repayment_options_comb.Text, securities_type_comb.Text,
                      Double.Parse(security_value_tbx.Text), security_location_tbx.Text,
-                     processingChargePer, guarstringy, "EditLoanNew");
+                     loanType, guarantors, "EditLoanNew");
                 }
                 else
                 {
@@ -341,7 +339,7 @@ namespace GarvaTix
                     issue_date, tenure, Double.Parse(loan_amount.Text), repayment_start_date, per_comb.Text, Double.Parse(amt_requested_tbx.Text), request_purpose_tbx.Text,
                     repayment_source_tbx.Text, processingCharge, repayment_options_comb.Text, securities_type_comb.Text,
                      Double.Parse(security_value_tbx.Text), security_location_tbx.Text,
-                     processingChargePer, guarstringy, "EditLoanNew");
+                     loanType, guarantors, "EditLoanNew");
                 }
 
                 // The commands built above run through one call, and documents are copied into the
@@ -349,8 +347,8 @@ namespace GarvaTix
                 // unchanged.
                 if (dbm.general_trans_commands(cmList.ToArray()))
                 {
-                    string[] co;
-                    String newFilePath = "";
+                    string[] pathParts;
+                    String newFileName = "";
                     String appFolder = "";
                     int paperNo = 0;
 
@@ -364,17 +362,17 @@ namespace GarvaTix
                     IEnumerable<string> allFile = Directory.EnumerateFiles(appFolder);
 
                    paperNo = 1;
-                   bool copy = false;
+                   bool alreadyFiled = false;
                    foreach (String file in filesList)
                     {
                         if (file.Trim() != "")
                         {
-                            co = file.Split('\\', '/');
+                            pathParts = file.Split('\\', '/');
 
                             // The copy is named loan id, running paper number and original file
                             // name. For example, loan L001 and "C:\docs\deed.pdf" give
                             // "L001_1_deed.pdf". displayLoan finds files by that "L001_" prefix.
-                            newFilePath = loan_id.Text.Trim() + "_" + paperNo.ToString() + "_" + co[co.Length - 1];
+                            newFileName = loan_id.Text.Trim() + "_" + paperNo.ToString() + "_" + pathParts[pathParts.Length - 1];
 
                             // A file already in the folder whose name starts with the loan id and
                             // '_' and has this file name is not copied again (loan L10's files are
@@ -382,20 +380,20 @@ namespace GarvaTix
                             // they match themselves here. paperNo only grows when a copy is made.
                             foreach (string s in allFile)
                             {
-                                if (s.Contains(co[co.Length - 1]) && Path.GetFileName(s).StartsWith(loan_id.Text.Trim() + "_"))
+                                if (s.Contains(pathParts[pathParts.Length - 1]) && Path.GetFileName(s).StartsWith(loan_id.Text.Trim() + "_"))
                                 {
-                                    copy = true;
+                                    alreadyFiled = true;
                                     break;
                                 }
                             }
 
-                            if (!copy)
+                            if (!alreadyFiled)
                             {
-                                File.Copy(file, appFolder + @"\" + newFilePath);
+                                File.Copy(file, appFolder + @"\" + newFileName);
 
                                 paperNo++;
                             }
-                            copy = false;
+                            alreadyFiled = false;
                         }
 
                     }
