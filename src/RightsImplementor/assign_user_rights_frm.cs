@@ -203,31 +203,31 @@ namespace RightsImplementor
         /// </summary>
         private string get_right_code(string right_detail, string tableName, string columnName, string code_col)
         {
-            string xx = "";
+            string code = "";
             foreach (DataRow adr in this.dset.Tables[tableName].Rows)
             {
                 if (adr[columnName].ToString().Trim() == right_detail.Trim())
                 {
-                    xx = adr[code_col].ToString();
+                    code = adr[code_col].ToString();
                 }
             }
-            return xx;
+            return code;
         }
 
         private void loadData()
         {
             try
             {
-                GarvaTix.dbase adb = new GarvaTix.dbase();
-                string sqr;
-                sqr = "select * from all_rights order by right_class,right_detail ";
+                GarvaTix.dbase db = new GarvaTix.dbase();
+                string sql;
+                sql = "select * from all_rights order by right_class,right_detail ";
                 // Tables are loaded before the grids are filled, and the grids are filled before
                 // apply_rights, which only ticks rows that already exist.
-                adb.moveData(sqr, "AllRights", this.dset);
-                sqr = "select * from login_rights";
-                adb.moveData(sqr, "LoginTypeRights", this.dset);
-                sqr = "select * from search_tables order by user_friendly_tablename";
-                adb.moveData(sqr, "TableRights", this.dset);
+                db.moveData(sql, "AllRights", this.dset);
+                sql = "select * from login_rights";
+                db.moveData(sql, "LoginTypeRights", this.dset);
+                sql = "select * from search_tables order by user_friendly_tablename";
+                db.moveData(sql, "TableRights", this.dset);
 
                 set_rights("form", "form_name_col", form_right_grid);
                 set_rights("report", "report_name_col", report_rights_grid);
@@ -236,12 +236,12 @@ namespace RightsImplementor
 
                 // The supervisor type is left out, so its rights cannot be changed from this
                 // screen.
-                sqr = "select lg_type_name from login_types where lg_type_name<>'supervisor'";
-                login_types_cmb.DataSource = adb.return_query_result(sqr);
+                sql = "select lg_type_name from login_types where lg_type_name<>'supervisor'";
+                login_types_cmb.DataSource = db.return_query_result(sql);
 
                 apply_rights(login_types_cmb.Text);
             }
-            catch (Exception bug)
+            catch (Exception)
             {
                 GarvaTix.dbase.msg("Unexpected error occured while trying to save transaction; please ensure valid input data.", "Unexpected Error", 0);
             }
@@ -268,35 +268,35 @@ namespace RightsImplementor
             {
                 // The list is reloaded after the dialog closes so that a type added there can be
                 // picked at once.
-                RightsImplementor.add_login_type_frm eu = new add_login_type_frm("sql");
-                eu.ShowDialog();
+                add_login_type_frm loginTypeForm = new add_login_type_frm("sql");
+                loginTypeForm.ShowDialog();
 
-                GarvaTix.dbase adb = new GarvaTix.dbase();
-                string sqr = "select lg_type_name from login_types where lg_type_name<>'supervisor'";
-                login_types_cmb.DataSource = adb.return_query_result(sqr);
+                GarvaTix.dbase db = new GarvaTix.dbase();
+                string sql = "select lg_type_name from login_types where lg_type_name<>'supervisor'";
+                login_types_cmb.DataSource = db.return_query_result(sql);
             }
-            catch (Exception bug)
+            catch (Exception)
             {
                 GarvaTix.dbase.msg("Unexpected error occured while trying to save transaction; please ensure valid input data.", "Unexpected Error", 0);
             }
         }
         /// <summary>
-        /// Appends one insert per code after whatever is already queued in mqries. The uploaded
+        /// Appends one insert per code after whatever is already queued in commands. The uploaded
         /// flag is always stored as false.
         /// </summary>
-        private void prepare_insertion_query(List<SqlCommand> mqries, ArrayList rights_list, string login_alc_type, string type)
+        private void prepare_insertion_query(List<SqlCommand> commands, ArrayList rights_list, string login_type, string type)
         {
-            SqlCommand adm;
+            SqlCommand cmd;
             foreach (object anyRight in rights_list)
             {
-                adm = new SqlCommand();
-                adm.CommandText = "insert into login_rights(lg_type_name,access_code,code_type,uploaded)"
+                cmd = new SqlCommand();
+                cmd.CommandText = "insert into login_rights(lg_type_name,access_code,code_type,uploaded)"
                     + "values(@typename,@accesscode,@codetype,@uploaded)";
-                adm.Parameters.AddWithValue("@typename", login_alc_type);
-                adm.Parameters.AddWithValue("@accesscode", anyRight.ToString());
-                adm.Parameters.AddWithValue("@codetype", type);
-                adm.Parameters.AddWithValue("@uploaded", false);
-                mqries.Add(adm);
+                cmd.Parameters.AddWithValue("@typename", login_type);
+                cmd.Parameters.AddWithValue("@accesscode", anyRight.ToString());
+                cmd.Parameters.AddWithValue("@codetype", type);
+                cmd.Parameters.AddWithValue("@uploaded", false);
+                commands.Add(cmd);
             }
         }
 
@@ -339,15 +339,15 @@ namespace RightsImplementor
         /// </summary>
         private string get_right_code(string right_detail, string access_type, string right_type)
         {
-            string xx = "";
+            string code = "";
             foreach (DataRow adr in dset.Tables["AllRights"].Rows)
             {
                 if (adr["right_class"].ToString().Trim() == right_type && adr["right_detail"].ToString().Trim() == right_detail.Trim())
                 {
-                    xx = adr["access_code"].ToString();
+                    code = adr["access_code"].ToString();
                 }
             }
-            return xx;
+            return code;
         }
 
         private void button1_Click(object sender, EventArgs e)
@@ -358,38 +358,37 @@ namespace RightsImplementor
                 // Any other dbType makes Assign do nothing, and no message is shown.
                 if (dbType.Trim().ToLower() == "sql")
                 {
-                    List<SqlCommand> mqries = new List<SqlCommand>();
-                    SqlCommand add1 = new SqlCommand("delete from login_rights where lg_type_name=@typename");
-                    add1.Parameters.AddWithValue("@typename", login_types_cmb.Text);
-                    mqries = new List<SqlCommand>();
+                    List<SqlCommand> commands = new List<SqlCommand>();
+                    SqlCommand deleteCommand = new SqlCommand("delete from login_rights where lg_type_name=@typename");
+                    deleteCommand.Parameters.AddWithValue("@typename", login_types_cmb.Text);
 
                     // The delete is queued first so it clears the type's old rights before the
                     // inserts run, rather than removing the new ones.
-                    mqries.Add(add1);
+                    commands.Add(deleteCommand);
 
                     ArrayList rights_list;
-                    string right_name = login_types_cmb.Text.Trim();
+                    string login_type = login_types_cmb.Text.Trim();
 
                     rights_list = get_rights("account", accounts_right_grid);
-                    prepare_insertion_query(mqries, rights_list, right_name, "a");
+                    prepare_insertion_query(commands, rights_list, login_type, "a");
 
                     rights_list = get_rights("report", report_rights_grid);
-                    prepare_insertion_query(mqries, rights_list, right_name, "r");
+                    prepare_insertion_query(commands, rights_list, login_type, "r");
 
-                    ArrayList rights_list3 = get_rights("form", form_right_grid);
-                    prepare_insertion_query(mqries, rights_list3, right_name, "f");
+                    rights_list = get_rights("form", form_right_grid);
+                    prepare_insertion_query(commands, rights_list, login_type, "f");
 
-                    ArrayList rights_list2 = get_other_rights("TableRights", "user_friendly_tablename", "table_id", search_rights_grid);
-                    prepare_insertion_query(mqries, rights_list2, right_name, "s");
+                    rights_list = get_other_rights("TableRights", "user_friendly_tablename", "table_id", search_rights_grid);
+                    prepare_insertion_query(commands, rights_list, login_type, "s");
 
-                    GarvaTix.dbase apc = new GarvaTix.dbase();
-                    bool mvb = apc.general_trans_commands(mqries.ToArray());
+                    GarvaTix.dbase db = new GarvaTix.dbase();
+                    bool saved = db.general_trans_commands(commands.ToArray());
 
-                    if (mvb)
+                    if (saved)
                     {
                         GarvaTix.dbase.msg("Rights successfully assigned to Login Type.", "Success", 1);
                         // reloaded, so switching back to this type shows the rights just saved
-                        apc.moveData("select * from login_rights", "LoginTypeRights", this.dset);
+                        db.moveData("select * from login_rights", "LoginTypeRights", this.dset);
                     }
                     else
                     {
@@ -397,9 +396,9 @@ namespace RightsImplementor
                     }
                 }
             }
-            catch (Exception bug)
+            catch (Exception ex)
             {
-                GarvaTix.dbase.msg(bug.Message, "", 0);
+                GarvaTix.dbase.msg(ex.Message, "", 0);
             }
         }
 
