@@ -13,13 +13,13 @@ namespace GarvaTix.Tests
 {
     public class LoanPolicyTests
     {
-        static readonly string docsFolder = Path.Combine(Path.GetTempPath(), "j4docs");
+        static readonly string docsFolder = Path.Combine(Path.GetTempPath(), "loandocs");
 
         static void AddCustomer(string customerId)
         {
             Support.Sql("insert into customers(customer_id,surname,onames) select @p0,'Owusu','Kwame' "
                 + "where not exists (select * from customers where customer_id=@p0)", customerId);
-            Support.Sql("insert into security_types(type_name) select 'J4 Car' where not exists (select * from security_types where type_name='J4 Car')");
+            Support.Sql("insert into security_types(type_name) select 'Test Car' where not exists (select * from security_types where type_name='Test Car')");
         }
 
         static string Doc(string name)
@@ -144,25 +144,25 @@ namespace GarvaTix.Tests
         public void NewLoanIsRecordedWithEachInterestMethodItsGuarantorsDocumentsScheduleAndReport()
         {
             Support.Login();
-            AddCustomer("J4-CUST-1");
+            AddCustomer("NEW-LOAN-1");
             string[] docs = { Doc("deed.txt"), Doc("form.txt") };
             loan_policy_frm frm = new loan_policy_frm();
             frm.Show();
             Assert.Empty(Support.Messages(() => Support.Click(frm, "button5"), dlg =>
             {
-                Set(dlg, "type_name_tbx", "J4 Land Title");
+                Set(dlg, "type_name_tbx", "Test Land Title");
                 Support.Click(dlg, "button1");
             }));
-            Assert.Contains("J4 Land Title", Support.Field<ComboBox>(frm, "securities_type_comb").Items.Cast<object>().Select(Convert.ToString));
-            Assert.NotEqual(0, Convert.ToInt32(Support.Scalar("select count(*) from security_types where type_name='J4 Land Title'")));
-            Support.Field<ComboBox>(frm, "securities_type_comb").Text = "J4 Land Title";
+            Assert.Contains("Test Land Title", Support.Field<ComboBox>(frm, "securities_type_comb").Items.Cast<object>().Select(Convert.ToString));
+            Assert.NotEqual(0, Convert.ToInt32(Support.Scalar("select count(*) from security_types where type_name='Test Land Title'")));
+            Support.Field<ComboBox>(frm, "securities_type_comb").Text = "Test Land Title";
 
             foreach (string method in new[] { "Reducing Balance", "Fixed Interest" })
             {
-                string loanId = SaveNewLoan(frm, "J4-CUST-1", method, docs);
+                string loanId = SaveNewLoan(frm, "NEW-LOAN-1", method, docs);
                 double totalInterest = method == "Reducing Balance" ? 66.19 : 120;
                 DataRow loan = Support.Table("select * from loans where loan_id=@p0", loanId).Rows[0];
-                Assert.Equal(new object[] { "J4-CUST-1", 1000.0, method, totalInterest, 1000 + totalInterest, 12, "Monthly", 30.0, "J4 Land Title", "policyLoans" },
+                Assert.Equal(new object[] { "NEW-LOAN-1", 1000.0, method, totalInterest, 1000 + totalInterest, 12, "Monthly", 30.0, "Test Land Title", "policyLoans" },
                     new[] { "customer_id", "loan_amount", "interest_method", "total_interest", "current_balance", "installments",
                         "repayment_interval", "processing_charge", "security_type", "loan_type" }.Select(c => loan[c]));
                 DataTable plan = Support.Table("select * from loan_payplan where loan_id=@p0 order by month_date", loanId);
@@ -193,32 +193,32 @@ namespace GarvaTix.Tests
             Support.Login();
             // the form opens on the first L-loan, this test's, whose customer is not the first customer
             Support.Sql("delete from loans where loan_id like 'L%'");
-            AddCustomer("J4-CUST-2");
-            Support.Sql("delete from customers where customer_id='J5-CUST-1'");
-            AddCustomer("J5-CUST-1");
-            Support.Sql("update customers set surname='Mensah' where customer_id='J5-CUST-1'");
+            AddCustomer("NEW-LOAN-2");
+            Support.Sql("delete from customers where customer_id='EDIT-LOAN-1'");
+            AddCustomer("EDIT-LOAN-1");
+            Support.Sql("update customers set surname='Mensah' where customer_id='EDIT-LOAN-1'");
             // the 10000th loan, L10000, whose id starts loan L100000's
             Support.Sql("update loan_id_info set last_loan_id=9999");
             loan_policy_frm newLoan = new loan_policy_frm();
             newLoan.Show();
-            Support.Field<ComboBox>(newLoan, "securities_type_comb").Text = "J4 Car";
-            string loanId = SaveNewLoan(newLoan, "J5-CUST-1", "Reducing Balance", new[] { Doc("deed.txt"), Doc("form.txt") });
+            Support.Field<ComboBox>(newLoan, "securities_type_comb").Text = "Test Car";
+            string loanId = SaveNewLoan(newLoan, "EDIT-LOAN-1", "Reducing Balance", new[] { Doc("deed.txt"), Doc("form.txt") });
             Report();
             newLoan.Close();
             Support.Sql("insert into loan_repayment(loan_id,payment_date,amount_paid) values(@p0,'2024-02-01',88.85)", loanId);
-            Support.Sql("delete from customer_debits where customer_id='J5-CUST-1'");
-            Support.Sql("insert into customer_debits(customer_id,loan_id,amount) values('J5-CUST-1',@p0,88.85),('J5-CUST-1',null,5)", loanId);
+            Support.Sql("delete from customer_debits where customer_id='EDIT-LOAN-1'");
+            Support.Sql("insert into customer_debits(customer_id,loan_id,amount) values('EDIT-LOAN-1',@p0,88.85),('EDIT-LOAN-1',null,5)", loanId);
 
             edit_loan_policy_frm frm = new edit_loan_policy_frm();
             frm.Show();
             ComboBox loans = Support.Field<ComboBox>(frm, "search_loan_id_comb");
             Assert.Equal(loanId, loans.Text);
             ComboBox customers = Support.Field<ComboBox>(frm, "customer_id");
-            Assert.Equal("J5-CUST-1", customers.Text);
+            Assert.Equal("EDIT-LOAN-1", customers.Text);
             // another customer picked shows that customer's name, the name the report prints
-            customers.SelectedValue = "J4-CUST-2";
+            customers.SelectedValue = "NEW-LOAN-2";
             Assert.Equal("Owusu Kwame", Support.Field<Label>(frm, "client_name_lbl").Text);
-            customers.SelectedValue = "J5-CUST-1";
+            customers.SelectedValue = "EDIT-LOAN-1";
             Assert.Equal("Mensah Kwame", Support.Field<Label>(frm, "client_name_lbl").Text);
             Assert.Equal("12", Support.Field<TextBox>(frm, "tenure_tbx").Text);
             Assert.Equal(new[] { "Boateng Efua", "Asante Yaw" }, Column(frm, "guarantors_grid"));
@@ -243,7 +243,7 @@ namespace GarvaTix.Tests
                 .Select(r => ((DateTime)r[0]).ToString("yyyy-MM-dd") + " " + r[1] + " " + r[2]));
             Assert.Equal(3, Convert.ToInt32(Support.Scalar("select count(*) from client_directors_guarantors where loan_id=@p0", loanId)));
             Assert.Equal(0, Convert.ToInt32(Support.Scalar("select count(*) from loan_repayment where loan_id=@p0", loanId)));
-            Assert.Equal(1, Convert.ToInt32(Support.Scalar("select count(*) from customer_debits where customer_id='J5-CUST-1'")));
+            Assert.Equal(1, Convert.ToInt32(Support.Scalar("select count(*) from customer_debits where customer_id='EDIT-LOAN-1'")));
             Assert.NotNull(SignedFile(loanId + "_1_extra.txt"));
             Assert.Equal(60.0, Report().loan_payplan_rep1.Subreports[0].DataSource.Rows[0]["total_interest"]);
 
@@ -261,11 +261,11 @@ namespace GarvaTix.Tests
         public void IncompleteLoansGuarantorsAndSecurityTypesAreRefused()
         {
             Support.Login();
-            AddCustomer("J4-CUST-2");
+            AddCustomer("NEW-LOAN-2");
             loan_policy_frm frm = new loan_policy_frm();
             frm.Show();
-            Fill(frm, "J4-CUST-2", "Fixed Interest", "12", "Weekly");
-            Support.Field<ComboBox>(frm, "securities_type_comb").Text = "J4 Car";
+            Fill(frm, "NEW-LOAN-2", "Fixed Interest", "12", "Weekly");
+            Support.Field<ComboBox>(frm, "securities_type_comb").Text = "Test Car";
             Func<string, string, string> refusal = (control, text) =>
             {
                 string old = Support.Field<Control>(frm, control).Text;
@@ -277,7 +277,7 @@ namespace GarvaTix.Tests
             Assert.Equal("Provide values for all required text boxes.", refusal("request_purpose_tbx", " "));
             Assert.Equal("Provide valid numeric values for [Approved Loan Amount], [Amount Requested], [Processing Charge], [Tenure], "
                 + "and [Interest Rate] fields.", refusal("loan_amount", "lots"));
-            Assert.Equal("[Customer ID] provide is invalid, correct it and try again.", refusal("customer_id", "J4-NOBODY"));
+            Assert.Equal("[Customer ID] provide is invalid, correct it and try again.", refusal("customer_id", "NOBODY"));
             Assert.Equal("Add Guarantor(s) to proceed.", refusal("loan_amount", "1000"));
 
             Assert.Equal(new[] { "Provide values for all required text boxes." }, AddGuarantor(frm, " ", "Ama"));
@@ -289,7 +289,7 @@ namespace GarvaTix.Tests
             Assert.Equal(new[] { "Provide the name of the security type." }, Support.Messages(() => Support.Click(frm, "button5"), dlg =>
  Ok(dlg)));
             Assert.Equal(types, Support.Field<ArrayList>(frm, "secTypesList").Count);
-            Assert.Equal(0, Convert.ToInt32(Support.Scalar("select count(*) from loans where customer_id='J4-CUST-2'")));
+            Assert.Equal(0, Convert.ToInt32(Support.Scalar("select count(*) from loans where customer_id='NEW-LOAN-2'")));
             frm.Close();
         }
 
